@@ -17,6 +17,9 @@ namespace OLL
         {
             //赋值搜索框中字体颜色
             txtUserSearchText.ForeColor = Color.FromArgb(153, 153, 153);
+            //Mono下搜索框被工具栏遮住，移到最上层
+            txtUserSearchText.BringToFront();
+            btnSearch.BringToFront();
 
         }
     }

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OLL.Tests
+{
+    /// <summary>
+    /// 测试辅助：在临时目录中打开主窗体，按顺序处理弹出的对话框，记下消息框的内容
+    /// </summary>
+    internal sealed class Ui : IDisposable
+    {
+        public readonly main Main;
+        public readonly string Dir;
+        public readonly List<string> Messages = new List<string>();
+        private readonly Queue<Action<Form>> _steps = new Queue<Action<Form>>();
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private Form _pending;
+
+        public Ui()
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "oll-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            Directory.SetCurrentDirectory(Dir);
+            Main = new main();
+            Main.Show();
+            _timer.Tick += Tick;
+            _timer.Start();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// 下一个弹出的窗体交给 step 处理；消息框没有安排步骤时记下内容后关闭
+        /// </summary>
+        public Ui Then(Action<Form> step)
+        {
+            _steps.Enqueue(step);
+            return this;
+        }
+
+        private void Tick(object sender, EventArgs e)
+        {
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (top == null || top == _pending) return;
+            Action<Form> step = _steps.Count > 0 ? _steps.Dequeue() : (Action<Form>)(f => Answer(f, DialogResult.OK));
+            _pending = top;
+            top.BeginInvoke(new Action(() => { _pending = null; step(top); }));
+        }
+
+        /// <summary>
+        /// 记下消息框内容（其它窗体记下标题）并以指定结果关闭
+        /// </summary>
+        public void Answer(Form box, DialogResult result)
+        {
+            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            lock (Messages) Messages.Add(text == null ? box.Text : (string)text.GetValue(box));
+            box.DialogResult = result;
+        }
+
+        /// <summary>
+        /// 在文件对话框中输入路径并确定
+        /// </summary>
+        public static void ChooseFile(Form dialog, string text)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = text;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// 在对话框中填写控件
+        /// </summary>
+        public static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static IEnumerable<Control> All(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in All(child)) yield return c;
+            }
+        }
+
+        public static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)Field(Main, name);
+        }
+
+        public void Click(string item)
+        {
+            Get<ToolStripItem>(item).PerformClick();
+            Application.DoEvents();
+        }
+
+        public object Call(string method, params object[] args)
+        {
+            return typeof(main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null,
+                args.Select(a => a.GetType()).ToArray(), null).Invoke(Main, args);
+        }
+
+        public TabControl Tabs
+        {
+            get { return Get<TabControl>("tab_C_Box"); }
+        }
+
+        public PictureBox[] Faces(TabPage page)
+        {
+            return page.Controls.OfType<PictureBox>().ToArray();
+        }
+
+        /// <summary>
+        /// 处理界面消息直到条件成立（后台线程通过Invoke回到本线程）
+        /// </summary>
+        public void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "等待超时：" + string.Join("|", Messages));
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public void WaitForMessage(string text)
+        {
+            WaitFor(() => { lock (Messages) return Messages.Contains(text); });
+        }
+
+        /// <summary>
+        /// 在临时目录中生成图片
+        /// </summary>
+        public string Image(string name, Color color)
+        {
+            string path = Path.Combine(Dir, "src", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (Bitmap bitmap = new Bitmap(40, 30))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(color);
+                bitmap.Save(path, name.EndsWith(".gif") ? ImageFormat.Gif : ImageFormat.Png);
+            }
+            return path;
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            Main.Dispose();
+            Application.DoEvents();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+}
