@@ -93,7 +93,7 @@ namespace OLL
                     try
                     {
                         //路径处理
-                        String _pic_name = ary[i].Remove(0, ary[i].LastIndexOf("\\") + 1);
+                        String _pic_name = Path.GetFileName(ary[i]);
                         String _hb_pic = _savePath + "\\" + _pic_name;
                         String _xg_sl_pic = _savePath + "\\" + _pic_name.Remove(_pic_name.LastIndexOf(".")) + "fixed.bmp";
                         //去重
@@ -140,7 +140,7 @@ namespace OLL
                     }
                 }
 
-                SetTextMesssage(100, true,ary.Length + picLocatioIColumn);
+                SetTextMesssage(100, true,addCount + picLocatioIColumn);
                 SetProgressBarInitEnd("本次成功添加"+addCount+ "个表情！");
             }
         }

@@ -38,7 +38,7 @@ namespace OLL
                 {
                     sb.Append("%" + Convert.ToString(gb[i], 16));
                 }
-                System.Diagnostics.Process.Start("http://www.faces.example/search.php");
+                System.Diagnostics.Process.Start("http://www.faces.example/search.php?srchtxt=" + sb);
             }
             else
             {

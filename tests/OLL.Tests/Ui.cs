@@ -23,7 +23,8 @@ namespace OLL.Tests
         public readonly List<string> Messages = new List<string>();
         private readonly Queue<Action<Form>> _steps = new Queue<Action<Form>>();
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
-        private Form _pending;
+        private Form _pending, _seen;
+        private int _ticks;
 
         public Ui()
         {
@@ -49,7 +50,9 @@ namespace OLL.Tests
         private void Tick(object sender, EventArgs e)
         {
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-            if (top == null || top == _pending) return;
+            //对话框显示一会儿再处理：Mono的文件对话框在刚打开时确定会卡住
+            if (top != _seen) { _seen = top; _ticks = 0; }
+            if (top == null || top == _pending || ++_ticks < 6) return;
             Action<Form> step = _steps.Count > 0 ? _steps.Dequeue() : (Action<Form>)(f => Answer(f, DialogResult.OK));
             _pending = top;
             top.BeginInvoke(new Action(() => { _pending = null; step(top); }));
@@ -75,7 +78,16 @@ namespace OLL.Tests
         }
 
         /// <summary>
-        /// 在对话框中填写控件
+        /// 在选择文件夹对话框中选定文件夹并确定
+        /// </summary>
+        public static void ChooseFolder(Form dialog, string folder)
+        {
+            ((FolderBrowserDialog)Field(dialog, "owner")).SelectedPath = folder;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// 按名称找到对话框中的控件
         /// </summary>
         public static T Control<T>(Form form, string name) where T : Control
         {
@@ -137,9 +149,21 @@ namespace OLL.Tests
             }
         }
 
-        public void WaitForMessage(string text)
+        public void WaitForMessage(string text, int count = 1)
         {
-            WaitFor(() => { lock (Messages) return Messages.Contains(text); });
+            WaitFor(() => { lock (Messages) return Messages.Count(m => m == text) >= count; });
+        }
+
+        /// <summary>
+        /// 通过菜单项在文件对话框中选择图片添加表情，等到添加完成
+        /// </summary>
+        public string AddFaces(string item, params string[] files)
+        {
+            Messages.Clear();
+            Then(f => ChooseFile(f, string.Join(" ", files.Select(p => "\"" + p + "\""))));
+            Click(item);
+            WaitFor(() => { lock (Messages) return Messages.Count > 0; });
+            return Messages[0];
         }
 
         /// <summary>

@@ -33,8 +33,9 @@ namespace OLL.sav
         {
             using (Image image = Image.FromStream(ConvertToMemoryStreamByPicValue(sourcePath)))
             using (Bitmap bitmap = new Bitmap(image, width, height))
+            using (FileStream file = File.Create(targetPath))
             {
-                bitmap.Save(targetPath, ImageFormat.Bmp);
+                bitmap.Save(file, ImageFormat.Bmp);
             }
         }
 

@@ -48,7 +48,8 @@ namespace Solnetro.IO
         /// </summary>
         public static int GetMultiFrame(string imagePath)
         {
-            using (Image image = Image.FromFile(imagePath))
+            using (FileStream file = File.OpenRead(imagePath))
+            using (Image image = Image.FromStream(file))
             {
                 return Array.IndexOf(image.FrameDimensionsList, FrameDimension.Time.Guid) >= 0
                     && image.GetFrameCount(FrameDimension.Time) > 1 ? 1 : 0;
