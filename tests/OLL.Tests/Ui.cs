@@ -24,7 +24,7 @@ namespace OLL.Tests
         private readonly Queue<Action<Form>> _steps = new Queue<Action<Form>>();
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         private Form _pending, _seen;
-        private int _ticks;
+        private DateTime _seenAt;
 
         public Ui()
         {
@@ -47,12 +47,24 @@ namespace OLL.Tests
             return this;
         }
 
+        private static Form Top()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            }
+            catch (InvalidOperationException)
+            {
+                return null; //另一线程正在打开或关闭窗体
+            }
+        }
+
         private void Tick(object sender, EventArgs e)
         {
-            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            Form top = Top();
             //对话框显示一会儿再处理：Mono的文件对话框在刚打开时确定会卡住
-            if (top != _seen) { _seen = top; _ticks = 0; }
-            if (top == null || top == _pending || ++_ticks < 6) return;
+            if (top != _seen) { _seen = top; _seenAt = DateTime.Now; }
+            if (top == null || top == _pending || DateTime.Now - _seenAt < TimeSpan.FromMilliseconds(300)) return;
             Action<Form> step = _steps.Count > 0 ? _steps.Dequeue() : (Action<Form>)(f => Answer(f, DialogResult.OK));
             _pending = top;
             top.BeginInvoke(new Action(() => { _pending = null; step(top); }));
@@ -116,7 +128,6 @@ namespace OLL.Tests
         public void Click(string item)
         {
             Get<ToolStripItem>(item).PerformClick();
-            Application.DoEvents();
         }
 
         public object Call(string method, params object[] args)
@@ -144,7 +155,10 @@ namespace OLL.Tests
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "等待超时：" + string.Join("|", Messages));
-                Application.DoEvents();
+                //后台线程的对话框打开时本线程不处理消息：两个线程同时读X事件时Mono偶尔崩溃
+                Form top = Top();
+                if (top != null && top.InvokeRequired) Tick(null, null);
+                else Application.DoEvents();
                 Thread.Sleep(10);
             }
         }
