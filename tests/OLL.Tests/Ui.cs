@@ -26,6 +26,12 @@ namespace OLL.Tests
         private Form _pending, _seen;
         private DateTime _seenAt;
 
+        static Ui()
+        {
+            //后台线程的对话框创建输入法上下文时，本线程正在过滤X事件，Mono偶尔因此崩溃：测试中不用输入法
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+        }
+
         public Ui()
         {
             Dir = Path.Combine(Path.GetTempPath(), "oll-" + Guid.NewGuid().ToString("N"));
@@ -155,10 +161,7 @@ namespace OLL.Tests
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "等待超时：" + string.Join("|", Messages));
-                //后台线程的对话框打开时本线程不处理消息：两个线程同时读X事件时Mono偶尔崩溃
-                Form top = Top();
-                if (top != null && top.InvokeRequired) Tick(null, null);
-                else Application.DoEvents();
+                Application.DoEvents();
                 Thread.Sleep(10);
             }
         }
