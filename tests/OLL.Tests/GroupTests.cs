@@ -8,17 +8,6 @@ namespace OLL.Tests
 {
     public class GroupTests
     {
-        private static void Name(Form dialog, string name)
-        {
-            Ui.Control<TextBox>(dialog, "txt_GroupName").Text = name;
-            ((Button)dialog.AcceptButton).PerformClick();
-        }
-
-        private static string[] TabTexts(Ui ui)
-        {
-            return ui.Tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-        }
-
         [Fact]
         public void StartShowsDefaultGroupAndGreyHint()
         {
@@ -38,14 +27,14 @@ namespace OLL.Tests
         {
             using (Ui ui = new Ui())
             {
-                ui.Then(f => Name(f, ""))
+                ui.Then(f => Ui.Name(f, ""))
                   .Then(f => ui.Answer(f, DialogResult.OK))
-                  .Then(f => Name(f, "默认"))
+                  .Then(f => Ui.Name(f, "默认"))
                   .Then(f => ui.Answer(f, DialogResult.OK))
-                  .Then(f => Name(f, "新组"));
+                  .Then(f => Ui.Name(f, "新组"));
                 ui.Click("TSB_ADD_GROUP");
                 Assert.Equal(new[] { "分组名称不能为空！", "分组名称已存在！" }, ui.Messages);
-                Assert.Equal(new[] { "默认", "新组" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认", "新组" }, ui.TabTexts());
                 Assert.Equal("新组", ui.Tabs.SelectedTab.Text);
 
                 ui.Then(f => f.Close());
@@ -60,15 +49,15 @@ namespace OLL.Tests
             using (Ui ui = new Ui())
             {
                 Assert.False(ui.Get<ToolStripMenuItem>("tsm_SYS_EDIT_GROUP_NAME").Enabled);
-                ui.Then(f => Name(f, "甲"));
+                ui.Then(f => Ui.Name(f, "甲"));
                 ui.Click("ts_Add_GROUP");
                 Assert.True(ui.Get<ToolStripMenuItem>("tsm_SYS_EDIT_GROUP_NAME").Enabled);
 
                 string prefilled = null;
-                ui.Then(f => { prefilled = Ui.Control<TextBox>(f, "txt_GroupName").Text; Name(f, "乙"); });
+                ui.Then(f => { prefilled = Ui.Control<TextBox>(f, "txt_GroupName").Text; Ui.Name(f, "乙"); });
                 ui.Click("tsm_SYS_EDIT_GROUP_NAME");
                 Assert.Equal("甲", prefilled);
-                Assert.Equal(new[] { "默认", "乙" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认", "乙" }, ui.TabTexts());
             }
         }
 
@@ -77,8 +66,7 @@ namespace OLL.Tests
         {
             using (Ui ui = new Ui())
             {
-                ui.Then(f => Name(f, "甲"));
-                ui.Click("TSB_ADD_GROUP");
+                ui.AddGroup("甲");
                 ui.AddFaces("TSB_ADD_PIC", ui.Image("a.png", Color.Red), ui.Image("b.png", Color.Blue));
 
                 ui.Then(f =>
@@ -87,14 +75,13 @@ namespace OLL.Tests
                     ((Button)f.AcceptButton).PerformClick();
                 });
                 ui.Click("tsbtn_DELETE_GROUP");
-                Assert.Equal(new[] { "默认" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认" }, ui.TabTexts());
                 TabPage page = ui.Tabs.TabPages[0];
                 Assert.Equal(new[] { new Point(10, 10), new Point(96, 10) }, ui.Faces(page).Select(p => p.Location));
                 Assert.True(File.Exists(Path.Combine(ui.Dir, "temp", "tab_I_Init", "bfixed.bmp")));
                 Assert.False(Directory.Exists(Path.Combine(ui.Dir, "temp", "pic_TabPage0")));
 
-                ui.Then(f => Name(f, "乙"));
-                ui.Click("TSB_ADD_GROUP");
+                ui.AddGroup("乙");
                 ui.AddFaces("TSB_ADD_PIC", ui.Image("c.png", Color.Green));
                 ui.Then(f =>
                 {
@@ -102,7 +89,7 @@ namespace OLL.Tests
                     ((Button)f.AcceptButton).PerformClick();
                 });
                 ui.Click("tsm_SYS_DELETE_GROUP");
-                Assert.Equal(new[] { "默认" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认" }, ui.TabTexts());
                 Assert.False(Directory.Exists(Path.Combine(ui.Dir, "temp", "pic_TabPage1")));
 
                 ui.Messages.Clear();
@@ -117,10 +104,8 @@ namespace OLL.Tests
             using (Ui ui = new Ui())
             {
                 ui.AddFaces("TSB_ADD_PIC", ui.Image("a.png", Color.Red), ui.Image("b.png", Color.Blue));
-                ui.Then(f => Name(f, "甲"));
-                ui.Click("TSB_ADD_GROUP");
-                ui.Then(f => Name(f, "乙"));
-                ui.Click("TSB_ADD_GROUP");
+                ui.AddGroup("甲");
+                ui.AddGroup("乙");
                 Assert.Equal("0个", ui.Get<Label>("lab_group").Text);
                 Assert.True(ui.Get<ToolStripMenuItem>("tsm_DELETE_PANTL").Enabled);
 

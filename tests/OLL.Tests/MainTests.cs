@@ -29,8 +29,7 @@ namespace OLL.Tests
             using (Ui ui = new Ui())
             {
                 ui.AddFaces("TSB_ADD_PIC", ui.Image("a.png", Color.Red), ui.Image("b.gif", Color.Blue), ui.Image("c.png", Color.Green));
-                ui.Then(f => { Ui.Control<TextBox>(f, "txt_GroupName").Text = "甲"; ((Button)f.AcceptButton).PerformClick(); });
-                ui.Click("TSB_ADD_GROUP");
+                ui.AddGroup("甲");
                 ui.Tabs.SelectedIndex = 0;
                 ui.Messages.Clear();
 

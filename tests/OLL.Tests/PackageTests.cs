@@ -16,11 +16,6 @@ namespace OLL.Tests
             return storage.GetChildElementsInfo().Select(e => e.Name).OrderBy(n => n).ToArray();
         }
 
-        private static string[] TabTexts(Ui ui)
-        {
-            return ui.Tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-        }
-
         /// <summary>
         /// 通过菜单项导入表情包，等到出现“导入完成！”
         /// </summary>
@@ -46,8 +41,7 @@ namespace OLL.Tests
             using (Ui ui = new Ui())
             {
                 ui.AddFaces("TSB_ADD_PIC", ui.Image("a.png", Color.Red), ui.Image("b.gif", Color.Blue));
-                ui.Then(f => { Ui.Control<TextBox>(f, "txt_GroupName").Text = "甲"; ((Button)f.AcceptButton).PerformClick(); });
-                ui.Click("TSB_ADD_GROUP");
+                ui.AddGroup("甲");
                 ui.AddFaces("TSB_ADD_PIC", ui.Image("c.png", Color.Green));
 
                 string group = Path.Combine(ui.Dir, "out", "group.eip");
@@ -75,7 +69,7 @@ namespace OLL.Tests
                 }
 
                 Import(ui, "tsb_IN_BQB", all);
-                Assert.Equal(new[] { "默认", "甲", "custom_faces", "甲" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认", "甲", "custom_faces", "甲" }, ui.TabTexts());
                 Assert.Equal(2, ui.Faces(ui.Tabs.TabPages[2]).Length);
                 Assert.Equal(1, ui.Faces(ui.Tabs.TabPages[3]).Length);
                 Assert.Equal("6个", ui.Get<Label>("lab_Totle").Text);
@@ -112,7 +106,7 @@ namespace OLL.Tests
                 }
 
                 Import(ui, "ID_TSM_IN_BQB", path, 2);
-                Assert.Equal(new[] { "默认", "faces", "faces_cats" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认", "faces", "faces_cats" }, ui.TabTexts());
                 Assert.Equal(1, ui.Faces(ui.Tabs.TabPages[1]).Length);
                 PictureBox[] cats = ui.Faces(ui.Tabs.TabPages[2]);
                 Assert.Equal(2, cats.Length);
@@ -140,7 +134,7 @@ namespace OLL.Tests
                 faceFile.Compress(path);
 
                 Import(ui, "tsb_IN_BQB", path);
-                Assert.Equal(new[] { "默认", "组" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认", "组" }, ui.TabTexts());
                 Assert.Equal(new[] { "ida.png", "idb.png" }, ui.Faces(ui.Tabs.TabPages[1]).Select(p => Path.GetFileName(p.Tag.ToString())));
             }
         }
@@ -173,7 +167,7 @@ namespace OLL.Tests
                         Assert.Empty(files.GetChildElementsInfo());
                     }
                 }
-                Assert.Equal(new[] { "默认" }, TabTexts(ui));
+                Assert.Equal(new[] { "默认" }, ui.TabTexts());
             }
         }
     }

@@ -105,6 +105,24 @@ namespace OLL.Tests
         }
 
         /// <summary>
+        /// 在分组名称对话框中填写名称并确定
+        /// </summary>
+        public static void Name(Form dialog, string name)
+        {
+            Control<TextBox>(dialog, "txt_GroupName").Text = name;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// 通过工具栏添加分组
+        /// </summary>
+        public void AddGroup(string name)
+        {
+            Then(f => Name(f, name));
+            Click("TSB_ADD_GROUP");
+        }
+
+        /// <summary>
         /// 按名称找到对话框中的控件
         /// </summary>
         public static T Control<T>(Form form, string name) where T : Control
@@ -145,6 +163,11 @@ namespace OLL.Tests
         public TabControl Tabs
         {
             get { return Get<TabControl>("tab_C_Box"); }
+        }
+
+        public string[] TabTexts()
+        {
+            return Tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
         }
 
         public PictureBox[] Faces(TabPage page)
