@@ -53,21 +53,17 @@ namespace OLL.Tests
             return this;
         }
 
-        private static Form Top()
+        private void Tick(object sender, EventArgs e)
         {
+            Form top;
             try
             {
-                return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
             }
             catch (InvalidOperationException)
             {
-                return null; //另一线程正在打开或关闭窗体
+                return; //另一线程正在打开或关闭窗体
             }
-        }
-
-        private void Tick(object sender, EventArgs e)
-        {
-            Form top = Top();
             //对话框显示一会儿再处理：Mono的文件对话框在刚打开时确定会卡住
             if (top != _seen) { _seen = top; _seenAt = DateTime.Now; }
             if (top == null || top == _pending || DateTime.Now - _seenAt < TimeSpan.FromMilliseconds(300)) return;
