@@ -30,6 +30,8 @@ namespace OLL.Tests
         {
             //后台线程的对话框创建输入法上下文时，本线程正在过滤X事件，Mono偶尔因此崩溃：测试中不用输入法
             Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+            //Mono的文件对话框从桌面目录打开，目录不存在时先弹出它自己的消息框：新机器上先建好桌面目录
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
         }
 
         public Ui()
