@@ -269,7 +269,7 @@ namespace OLL
             this.TSM_SySTEM_ABOUTOLL});
             this.TSM_SYSTEM_HELP.Name = "TSM_SYSTEM_HELP";
             this.TSM_SYSTEM_HELP.Size = new System.Drawing.Size(58, 21);
-            this.TSM_SYSTEM_HELP.Text = "帮助(&F)";
+            this.TSM_SYSTEM_HELP.Text = "帮助(&H)";
             // 
             // TSM_SYSTEM_REMSRK
             // 

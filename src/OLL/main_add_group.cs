@@ -54,6 +54,7 @@ namespace OLL
                 tab_C_Box.SelectTab(tabPage);
                 _pagTableID += 1;
             }
+            _group.Dispose();
         }
 
     }

@@ -90,12 +90,13 @@ namespace OLL
                 double log = 0;
                 for (int i = 0; i < ary.Length; i++)
                 {
+                    String _hb_pic = null, _xg_sl_pic = null;
                     try
                     {
                         //路径处理
                         String _pic_name = Path.GetFileName(ary[i]);
-                        String _hb_pic = _savePath + "\\" + _pic_name;
-                        String _xg_sl_pic = _savePath + "\\" + _pic_name.Remove(_pic_name.LastIndexOf(".")) + "fixed.bmp";
+                        _hb_pic = _savePath + "\\" + _pic_name;
+                        _xg_sl_pic = _savePath + "\\" + Path.ChangeExtension(_pic_name, null) + "fixed.bmp";
                         //去重
                         if (File.Exists(_hb_pic))
                             continue;
@@ -137,6 +138,9 @@ namespace OLL
                     }
                     catch (Exception ee)
                     {
+                        //未添加成功时删除已复制的文件，以免下次被当作重复表情跳过
+                        IO_Base.DeleteFile(_hb_pic);
+                        IO_Base.DeleteFile(_xg_sl_pic);
                     }
                 }
 

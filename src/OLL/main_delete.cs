@@ -21,6 +21,7 @@ namespace OLL
             TabPage _collection = tab_C_Box.SelectedTab;
             SetTabPagePicOverStore(_collection, thumbnailPicture);
             _collection.Controls.Remove(thumbnailPicture);
+            thumbnailPicture.Dispose();
             //垃圾回收
             IO_Base.DeleteFile(str);
             IO_Base.DeleteFile(str2);

@@ -17,7 +17,7 @@ namespace OLL
         /// <param name="path"></param>
         private void INBQBINIT(object path)
         {
-            _qqFaceFile.Decompress(path.ToString(), _pagTableID, this);
+            foreach (String file in (String[])path) _qqFaceFile.Decompress(file, _pagTableID, this);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace OLL
                 {
                     SetProgressBarInitBegin();
                     Thread _thread = new Thread(new ParameterizedThreadStart(INBQBINIT));
-                    _thread.Start(openFileDialog.FileName);
+                    _thread.Start(openFileDialog.FileNames);
                 }
             }
         }

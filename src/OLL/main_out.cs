@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using OLL.sav;
@@ -178,7 +179,7 @@ namespace OLL
             }
             else
             {
-                saveFileDialog.FileName = tab_C_Box.SelectedTab.Text;
+                saveFileDialog.FileName = (String)Invoke(new Func<String>(() => tab_C_Box.SelectedTab.Text));
             }
             saveFileDialog.FilterIndex = 1;
             saveFileDialog.RestoreDirectory = true;
@@ -241,8 +242,9 @@ namespace OLL
                     }
                     MessageBox.Show("完成");
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -374,7 +376,7 @@ namespace OLL
                                         IO_Base.DeleteFile(Pic.ImageLocation);
                                         IO_Base.DeleteFile(Pic.Tag.ToString());
                                     }
-                                    catch { }
+                                    catch { continue; }
                                     Pic.ImageLocation = newImgLoaction;
                                     Pic.Tag = newTag;
                                     Pic.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(Pic.ImageLocation));
@@ -412,7 +414,7 @@ namespace OLL
                     }
 
                     //移除用户控件
-                    foreach (Control _contrl in _pagDleledi.Controls)
+                    foreach (Control _contrl in _pagDleledi.Controls.Cast<Control>().ToArray())
                     {
                         if ((_contrl is PictureBox) == false) continue;
                         {
@@ -440,14 +442,16 @@ namespace OLL
         {
             PictureBox p = (PictureBox)sender;
             Pen _pen = new Pen(Color.FromArgb(218, 226, 229));
-            e.Graphics.DrawRectangle(_pen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+            e.Graphics.DrawRectangle(_pen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+            _pen.Dispose();
         }
 
         private void pictureBoxHover_Paint(object sender, PaintEventArgs e)
         {
             PictureBox p = (PictureBox)sender;
             Pen _pen = new Pen(Color.FromArgb(6, 107, 163));
-            e.Graphics.DrawRectangle(_pen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.X + e.ClipRectangle.Width - 1, e.ClipRectangle.Y + e.ClipRectangle.Height - 1);
+            e.Graphics.DrawRectangle(_pen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+            _pen.Dispose();
         }
         #endregion
     }

@@ -68,7 +68,7 @@ namespace OLL
                     //得到图片地址
                     String tempPath = _pageInfo.PageImgeList[j];
                     _picInit.Tag = tempPath;
-                    _picInit.ImageLocation = tempPath.Remove(tempPath.LastIndexOf(".")) + "fixed.bmp"; ;
+                    _picInit.ImageLocation = System.IO.Path.ChangeExtension(tempPath, null) + "fixed.bmp"; ;
                     _picInit.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(_picInit.ImageLocation));
                     _picInit.Paint += new PaintEventHandler(pictureBoxInit_Paint);
                     //定义位置
@@ -103,7 +103,7 @@ namespace OLL
             #endregion
             try
             {
-                if (_par != Convert.ToInt32(log)) SetTextMesssage(Convert.ToInt32(Math.Floor(_tehp - log)), false, 0);
+                if (_par != Convert.ToInt32(log)) SetTextMesssage(Convert.ToInt32(Math.Floor(_par - log)), false, 0);
             }
             catch
             { }

@@ -19,12 +19,12 @@ namespace OLL.Tests
         /// <summary>
         /// 通过菜单项导入表情包，等到出现“导入完成！”
         /// </summary>
-        private static void Import(Ui ui, string item, string file, int messages = 1)
+        private static void Import(Ui ui, string item, string file)
         {
             ui.Messages.Clear();
             ui.Then(f => Ui.ChooseFile(f, file));
             ui.Click(item);
-            ui.WaitForMessage("导入完成！", messages);
+            ui.WaitForMessage("导入完成！");
         }
 
         private static void Export(Ui ui, string item, string file)
@@ -105,7 +105,7 @@ namespace OLL.Tests
                     }
                 }
 
-                Import(ui, "ID_TSM_IN_BQB", path, 2);
+                Import(ui, "ID_TSM_IN_BQB", path);
                 Assert.Equal(new[] { "默认", "faces", "faces_cats" }, ui.TabTexts());
                 Assert.Equal(1, ui.Faces(ui.Tabs.TabPages[1]).Length);
                 PictureBox[] cats = ui.Faces(ui.Tabs.TabPages[2]);
@@ -130,6 +130,15 @@ namespace OLL.Tests
                 {
                     group.QQFaceCollection.Add(new QQFace { ID = "id" + name[0], ShortCutKey = "", Name = "", OrgFile = ui.Image(name, Color.Red), FixFile = ui.Image(name.Replace(".png", ".bmp"), Color.Blue) });
                 }
+                //只导出一个分组时不看 GroupCollection 是否为空
+                string single = Path.Combine(ui.Dir, "group.eip");
+                faceFile.Compress(single, group);
+                using (StorageFile file = StorageFile.OpenStorageFile(single))
+                using (Storage files = file.OpenStorage("Files"))
+                {
+                    Assert.Equal(new[] { "组" }, Names(files));
+                }
+
                 faceFile.GroupCollection.Add(group);
                 faceFile.Compress(path);
 

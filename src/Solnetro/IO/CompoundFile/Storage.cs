@@ -81,7 +81,7 @@ namespace Solnetro.IO.CompoundFile
             {
                 return null;
             }
-            return new StorageStream(stream);
+            return new StorageStream(stream, false);
         }
 
         /// <summary>

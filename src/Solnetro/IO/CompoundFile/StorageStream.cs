@@ -11,10 +11,12 @@ namespace Solnetro.IO.CompoundFile
     public class StorageStream : Stream
     {
         private IStream _stream;
+        private bool _canWrite;
 
-        internal StorageStream(IStream stream)
+        internal StorageStream(IStream stream, bool canWrite = true)
         {
             _stream = stream;
+            _canWrite = canWrite;
         }
 
         public override bool CanRead
@@ -29,7 +31,7 @@ namespace Solnetro.IO.CompoundFile
 
         public override bool CanWrite
         {
-            get { return _stream != null; }
+            get { return _stream != null && _canWrite; }
         }
 
         public override long Length

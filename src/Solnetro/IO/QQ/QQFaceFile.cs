@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -91,7 +92,7 @@ namespace Solnetro.IO.QQ
                             for (int itemIndex = 0; itemIndex < group.PageImgeList.Count; itemIndex++)
                             {
                                 var file = group.PageImgeList[itemIndex];
-                                var filefixed = file.Remove(file.LastIndexOf(".")) + "fixed.bmp";
+                                var filefixed = Path.ChangeExtension(file, null) + "fixed.bmp";
                                 string ItemShortcut = Guid.NewGuid().ToString().Replace("-", "");
 
                                 StorageStream imgStream = sG.CreateStream(String.Format("{0}", itemIndex));
@@ -229,7 +230,7 @@ namespace Solnetro.IO.QQ
             {
                 throw new ArgumentNullException("filePath", "文件路径不能为空。");
             }
-            if (GroupCollection.Count != 0)
+            if (groups.Any())
             {
                 // 创建目录
                 IOUtils.CreateFolder(Path.GetDirectoryName(filePath));
@@ -562,8 +563,8 @@ namespace Solnetro.IO.QQ
 
 								string fileIndex = matchPCollection[4].Groups[1].Value;
 
-								string imgPathA = string.Format(@"{0}{1}", NowListPath, matchFCollection[0].Groups[1].Value);
-								string imgPathB = string.Format(@"{0}{1}", NowListPath, matchFCollection[1].Groups[1].Value);//Fix图片
+								string imgPathA = string.Format(@"{0}{1}", NowListPath, Path.GetFileName(matchFCollection[0].Groups[1].Value));
+								string imgPathB = string.Format(@"{0}{1}", NowListPath, Path.GetFileName(matchFCollection[1].Groups[1].Value));//Fix图片
 								//原图
 								StorageStream imgStreamAndFixed = NowStorage.OpenStream(matchPCollection[4].Groups[1].Value);
 								try
@@ -751,16 +752,12 @@ namespace Solnetro.IO.QQ
                 {
                     _mainFrom.SetProgressBarInitEnd("导入完成！");
                 }
-
-
+                return readAll;
             }
             finally
             {
                 if (storage != null) storage.Dispose();
             }
-
-            _mainFrom.SetProgressBarInitEnd("导入完成！");
-            return true;
         }
 
         #region  功能性方法
