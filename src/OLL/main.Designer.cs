@@ -38,7 +38,7 @@ namespace OLL
             this.ts_IN_PIC = new System.Windows.Forms.ToolStripMenuItem();
             this.ID_TSM_IN_BQB = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.删除全部图片ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最近ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.退出ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.分组GToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,10 +52,10 @@ namespace OLL
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsm_SYS_OUT_GROUP_BQB = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_SYS_OUT_ALL_BQB = new System.Windows.Forms.ToolStripMenuItem();
-            this.TSM_SYSTEM_FONGTEXT = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_SYSTEM_FONTTEXT = new System.Windows.Forms.ToolStripMenuItem();
             this.TSM_SYSTEM_HELP = new System.Windows.Forms.ToolStripMenuItem();
-            this.TSM_SYSTEM_REMSRK = new System.Windows.Forms.ToolStripMenuItem();
-            this.TSM_SySTEM_ABOUTOLL = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_SYSTEM_REMARK = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_SYSTEM_ABOUTOLL = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.tsb_IN_BQB = new System.Windows.Forms.ToolStripButton();
             this.tsp_OUT_BQB_GROUP = new System.Windows.Forms.ToolStripDropDownButton();
@@ -70,18 +70,18 @@ namespace OLL
             this.TSB_ADD_GROUP = new System.Windows.Forms.ToolStripButton();
             this.tsbtn_DELETE_GROUP = new System.Windows.Forms.ToolStripButton();
             this.tab_C_Box = new System.Windows.Forms.TabControl();
-            this.cms_TabPanl = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cms_TabPanel = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsm_ADD_PIC = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.ID_TSM_ADD_GROUP = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_OVER_NAME = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsm_DELETE_PANTL = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsm_DELETE_PANEL = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.tsm_OUT_GROUP_PIC = new System.Windows.Forms.ToolStripMenuItem();
             this.ID_tsm_OUT_GROUP_BQB = new System.Windows.Forms.ToolStripMenuItem();
             this.tab_I_Init = new System.Windows.Forms.TabPage();
             this.cms_TAB_PIC = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.tsm_PIC_SAVE_ATHER = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsm_PIC_SAVE_AS = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsm_Copy_Pic = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_Move_Pic = new System.Windows.Forms.ToolStripMenuItem();
@@ -91,17 +91,17 @@ namespace OLL
             this.link_home = new System.Windows.Forms.LinkLabel();
             this.lab_pbar_remark = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.lab_Totle = new System.Windows.Forms.Label();
+            this.lab_Total = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.lab_group = new System.Windows.Forms.Label();
             this.txtUserSearchText = new System.Windows.Forms.TextBox();
             this.btnSearch = new System.Windows.Forms.Button();
-            this.TSM_SYSTEM_QQ_HEAND = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSM_SYSTEM_QQ_HEAD = new System.Windows.Forms.ToolStripMenuItem();
             this.TSM_SYSTEM_QQ_BQ = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.tab_C_Box.SuspendLayout();
-            this.cms_TabPanl.SuspendLayout();
+            this.cms_TabPanel.SuspendLayout();
             this.cms_TAB_PIC.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -111,9 +111,9 @@ namespace OLL
             this.文件FToolStripMenuItem,
             this.分组GToolStripMenuItem,
             this.导出UToolStripMenuItem,
-            this.TSM_SYSTEM_QQ_HEAND,
+            this.TSM_SYSTEM_QQ_HEAD,
             this.TSM_SYSTEM_QQ_BQ,
-            this.TSM_SYSTEM_FONGTEXT,
+            this.TSM_SYSTEM_FONTTEXT,
             this.TSM_SYSTEM_HELP});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -127,7 +127,7 @@ namespace OLL
             this.ts_IN_PIC,
             this.ID_TSM_IN_BQB,
             this.toolStripSeparator1,
-            this.删除全部图片ToolStripMenuItem,
+            this.最近ToolStripMenuItem,
             this.toolStripSeparator4,
             this.退出ToolStripMenuItem1});
             this.文件FToolStripMenuItem.Name = "文件FToolStripMenuItem";
@@ -153,11 +153,11 @@ namespace OLL
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(133, 6);
             // 
-            // 删除全部图片ToolStripMenuItem
+            // 最近ToolStripMenuItem
             // 
-            this.删除全部图片ToolStripMenuItem.Name = "删除全部图片ToolStripMenuItem";
-            this.删除全部图片ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.删除全部图片ToolStripMenuItem.Text = "最近";
+            this.最近ToolStripMenuItem.Name = "最近ToolStripMenuItem";
+            this.最近ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.最近ToolStripMenuItem.Text = "最近";
             // 
             // toolStripSeparator4
             // 
@@ -255,35 +255,35 @@ namespace OLL
             this.tsm_SYS_OUT_ALL_BQB.Text = "导出全部图片为表情包";
             this.tsm_SYS_OUT_ALL_BQB.Click += new System.EventHandler(this.tsm_SYS_OUT_ALL_BQB_Click);
             // 
-            // TSM_SYSTEM_FONGTEXT
+            // TSM_SYSTEM_FONTTEXT
             // 
-            this.TSM_SYSTEM_FONGTEXT.Name = "TSM_SYSTEM_FONGTEXT";
-            this.TSM_SYSTEM_FONGTEXT.Size = new System.Drawing.Size(64, 21);
-            this.TSM_SYSTEM_FONGTEXT.Text = "QQ字体";
-            this.TSM_SYSTEM_FONGTEXT.Click += new System.EventHandler(this.TSM_SYSTEM_FONGTEXT_Click);
+            this.TSM_SYSTEM_FONTTEXT.Name = "TSM_SYSTEM_FONTTEXT";
+            this.TSM_SYSTEM_FONTTEXT.Size = new System.Drawing.Size(64, 21);
+            this.TSM_SYSTEM_FONTTEXT.Text = "QQ字体";
+            this.TSM_SYSTEM_FONTTEXT.Click += new System.EventHandler(this.TSM_SYSTEM_FONTTEXT_Click);
             // 
             // TSM_SYSTEM_HELP
             // 
             this.TSM_SYSTEM_HELP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.TSM_SYSTEM_REMSRK,
-            this.TSM_SySTEM_ABOUTOLL});
+            this.TSM_SYSTEM_REMARK,
+            this.TSM_SYSTEM_ABOUTOLL});
             this.TSM_SYSTEM_HELP.Name = "TSM_SYSTEM_HELP";
             this.TSM_SYSTEM_HELP.Size = new System.Drawing.Size(58, 21);
             this.TSM_SYSTEM_HELP.Text = "帮助(&H)";
             // 
-            // TSM_SYSTEM_REMSRK
+            // TSM_SYSTEM_REMARK
             // 
-            this.TSM_SYSTEM_REMSRK.Name = "TSM_SYSTEM_REMSRK";
-            this.TSM_SYSTEM_REMSRK.Size = new System.Drawing.Size(160, 22);
-            this.TSM_SYSTEM_REMSRK.Text = "使用说明";
-            this.TSM_SYSTEM_REMSRK.Click += new System.EventHandler(this.TSM_SYSTEM_REMSRK_Click);
+            this.TSM_SYSTEM_REMARK.Name = "TSM_SYSTEM_REMARK";
+            this.TSM_SYSTEM_REMARK.Size = new System.Drawing.Size(160, 22);
+            this.TSM_SYSTEM_REMARK.Text = "使用说明";
+            this.TSM_SYSTEM_REMARK.Click += new System.EventHandler(this.TSM_SYSTEM_REMARK_Click);
             // 
-            // TSM_SySTEM_ABOUTOLL
+            // TSM_SYSTEM_ABOUTOLL
             // 
-            this.TSM_SySTEM_ABOUTOLL.Name = "TSM_SySTEM_ABOUTOLL";
-            this.TSM_SySTEM_ABOUTOLL.Size = new System.Drawing.Size(160, 22);
-            this.TSM_SySTEM_ABOUTOLL.Text = "关于表情管理器";
-            this.TSM_SySTEM_ABOUTOLL.Click += new System.EventHandler(this.TSM_SySTEM_ABOUTOLL_Click);
+            this.TSM_SYSTEM_ABOUTOLL.Name = "TSM_SYSTEM_ABOUTOLL";
+            this.TSM_SYSTEM_ABOUTOLL.Size = new System.Drawing.Size(160, 22);
+            this.TSM_SYSTEM_ABOUTOLL.Text = "关于表情管理器";
+            this.TSM_SYSTEM_ABOUTOLL.Click += new System.EventHandler(this.TSM_SYSTEM_ABOUTOLL_Click);
             // 
             // toolStrip1
             // 
@@ -400,7 +400,7 @@ namespace OLL
             // 
             // tab_C_Box
             // 
-            this.tab_C_Box.ContextMenuStrip = this.cms_TabPanl;
+            this.tab_C_Box.ContextMenuStrip = this.cms_TabPanel;
             this.tab_C_Box.Controls.Add(this.tab_I_Init);
             this.tab_C_Box.Location = new System.Drawing.Point(13, 53);
             this.tab_C_Box.Name = "tab_C_Box";
@@ -409,19 +409,19 @@ namespace OLL
             this.tab_C_Box.TabIndex = 2;
             this.tab_C_Box.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tab_C_Box_Selecting);
             // 
-            // cms_TabPanl
+            // cms_TabPanel
             // 
-            this.cms_TabPanl.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cms_TabPanel.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsm_ADD_PIC,
             this.toolStripSeparator9,
             this.ID_TSM_ADD_GROUP,
             this.tsm_OVER_NAME,
-            this.tsm_DELETE_PANTL,
+            this.tsm_DELETE_PANEL,
             this.toolStripSeparator10,
             this.tsm_OUT_GROUP_PIC,
             this.ID_tsm_OUT_GROUP_BQB});
-            this.cms_TabPanl.Name = "cms_TAB_PIC";
-            this.cms_TabPanl.Size = new System.Drawing.Size(161, 148);
+            this.cms_TabPanel.Name = "cms_TAB_PIC";
+            this.cms_TabPanel.Size = new System.Drawing.Size(161, 148);
             // 
             // tsm_ADD_PIC
             // 
@@ -450,13 +450,13 @@ namespace OLL
             this.tsm_OVER_NAME.Text = "重命名";
             this.tsm_OVER_NAME.Click += new System.EventHandler(this.tsm_OVER_NAME_Click);
             // 
-            // tsm_DELETE_PANTL
+            // tsm_DELETE_PANEL
             // 
-            this.tsm_DELETE_PANTL.Enabled = false;
-            this.tsm_DELETE_PANTL.Name = "tsm_DELETE_PANTL";
-            this.tsm_DELETE_PANTL.Size = new System.Drawing.Size(160, 22);
-            this.tsm_DELETE_PANTL.Text = "删除分组";
-            this.tsm_DELETE_PANTL.Click += new System.EventHandler(this.tsm_DELETE_PANTL_Click);
+            this.tsm_DELETE_PANEL.Enabled = false;
+            this.tsm_DELETE_PANEL.Name = "tsm_DELETE_PANEL";
+            this.tsm_DELETE_PANEL.Size = new System.Drawing.Size(160, 22);
+            this.tsm_DELETE_PANEL.Text = "删除分组";
+            this.tsm_DELETE_PANEL.Click += new System.EventHandler(this.tsm_DELETE_PANEL_Click);
             // 
             // toolStripSeparator10
             // 
@@ -491,7 +491,7 @@ namespace OLL
             // cms_TAB_PIC
             // 
             this.cms_TAB_PIC.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsm_PIC_SAVE_ATHER,
+            this.tsm_PIC_SAVE_AS,
             this.toolStripSeparator5,
             this.tsm_Copy_Pic,
             this.tsm_Move_Pic,
@@ -501,12 +501,12 @@ namespace OLL
             this.cms_TAB_PIC.Size = new System.Drawing.Size(137, 104);
             this.cms_TAB_PIC.Opening += new System.ComponentModel.CancelEventHandler(this.cms_TAB_PIC_Opening);
             // 
-            // tsm_PIC_SAVE_ATHER
+            // tsm_PIC_SAVE_AS
             // 
-            this.tsm_PIC_SAVE_ATHER.Name = "tsm_PIC_SAVE_ATHER";
-            this.tsm_PIC_SAVE_ATHER.Size = new System.Drawing.Size(136, 22);
-            this.tsm_PIC_SAVE_ATHER.Text = "图片另存为";
-            this.tsm_PIC_SAVE_ATHER.Click += new System.EventHandler(this.tsm_PIC_SAVE_ATHER_Click);
+            this.tsm_PIC_SAVE_AS.Name = "tsm_PIC_SAVE_AS";
+            this.tsm_PIC_SAVE_AS.Size = new System.Drawing.Size(136, 22);
+            this.tsm_PIC_SAVE_AS.Text = "图片另存为";
+            this.tsm_PIC_SAVE_AS.Click += new System.EventHandler(this.tsm_PIC_SAVE_AS_Click);
             // 
             // toolStripSeparator5
             // 
@@ -575,14 +575,14 @@ namespace OLL
             this.label1.TabIndex = 6;
             this.label1.Text = "共有表情：";
             // 
-            // lab_Totle
+            // lab_Total
             // 
-            this.lab_Totle.AutoSize = true;
-            this.lab_Totle.Location = new System.Drawing.Point(70, 403);
-            this.lab_Totle.Name = "lab_Totle";
-            this.lab_Totle.Size = new System.Drawing.Size(23, 12);
-            this.lab_Totle.TabIndex = 7;
-            this.lab_Totle.Text = "0个";
+            this.lab_Total.AutoSize = true;
+            this.lab_Total.Location = new System.Drawing.Point(70, 403);
+            this.lab_Total.Name = "lab_Total";
+            this.lab_Total.Size = new System.Drawing.Size(23, 12);
+            this.lab_Total.TabIndex = 7;
+            this.lab_Total.Text = "0个";
             // 
             // label3
             // 
@@ -623,12 +623,12 @@ namespace OLL
             this.btnSearch.UseVisualStyleBackColor = true;
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
-            // TSM_SYSTEM_QQ_HEAND
+            // TSM_SYSTEM_QQ_HEAD
             // 
-            this.TSM_SYSTEM_QQ_HEAND.Name = "TSM_SYSTEM_QQ_HEAND";
-            this.TSM_SYSTEM_QQ_HEAND.Size = new System.Drawing.Size(64, 21);
-            this.TSM_SYSTEM_QQ_HEAND.Text = "QQ头像";
-            this.TSM_SYSTEM_QQ_HEAND.Click += new System.EventHandler(this.TSM_SYSTEM_QQ_HEAND_Click);
+            this.TSM_SYSTEM_QQ_HEAD.Name = "TSM_SYSTEM_QQ_HEAD";
+            this.TSM_SYSTEM_QQ_HEAD.Size = new System.Drawing.Size(64, 21);
+            this.TSM_SYSTEM_QQ_HEAD.Text = "QQ头像";
+            this.TSM_SYSTEM_QQ_HEAD.Click += new System.EventHandler(this.TSM_SYSTEM_QQ_HEAD_Click);
             // 
             // TSM_SYSTEM_QQ_BQ
             // 
@@ -646,7 +646,7 @@ namespace OLL
             this.Controls.Add(this.txtUserSearchText);
             this.Controls.Add(this.lab_group);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.lab_Totle);
+            this.Controls.Add(this.lab_Total);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.lab_pbar_remark);
             this.Controls.Add(this.link_home);
@@ -668,7 +668,7 @@ namespace OLL
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.tab_C_Box.ResumeLayout(false);
-            this.cms_TabPanl.ResumeLayout(false);
+            this.cms_TabPanel.ResumeLayout(false);
             this.cms_TAB_PIC.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -694,7 +694,7 @@ namespace OLL
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem tsm_SYS_OUT_GROUP_BQB;
         private System.Windows.Forms.ToolStripMenuItem tsm_SYS_OUT_ALL_BQB;
-        private System.Windows.Forms.ToolStripMenuItem 删除全部图片ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最近ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem 退出ToolStripMenuItem1;
         private System.Windows.Forms.ToolStrip toolStrip1;
@@ -717,11 +717,11 @@ namespace OLL
         private System.Windows.Forms.ToolStripDropDownButton tsp_OUT_BQB_GROUP;
         private System.Windows.Forms.ToolStripMenuItem tsm_OUT_GROUP_BQB;
         private System.Windows.Forms.ToolStripMenuItem tsm_OUT_All_BQB;
-        private System.Windows.Forms.ToolStripMenuItem tsm_PIC_SAVE_ATHER;
+        private System.Windows.Forms.ToolStripMenuItem tsm_PIC_SAVE_AS;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.ContextMenuStrip cms_TabPanl;
+        private System.Windows.Forms.ContextMenuStrip cms_TabPanel;
         private System.Windows.Forms.ToolStripMenuItem tsm_OVER_NAME;
-        private System.Windows.Forms.ToolStripMenuItem tsm_DELETE_PANTL;
+        private System.Windows.Forms.ToolStripMenuItem tsm_DELETE_PANEL;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
         private System.Windows.Forms.ToolStripMenuItem tsm_OUT_GROUP_PIC;
         private System.Windows.Forms.ToolStripMenuItem ID_tsm_OUT_GROUP_BQB;
@@ -730,19 +730,19 @@ namespace OLL
         private System.Windows.Forms.LinkLabel link_home;
         private System.Windows.Forms.Label lab_pbar_remark;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label lab_Totle;
+        private System.Windows.Forms.Label lab_Total;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label lab_group;
         private System.Windows.Forms.ToolStripMenuItem tsm_ADD_PIC;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.TextBox txtUserSearchText;
         private System.Windows.Forms.Button btnSearch;
-        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_FONGTEXT;
-        private System.Windows.Forms.ToolStripMenuItem TSM_SySTEM_ABOUTOLL;
-        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_REMSRK;
-        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_QQ_HEAND;
+        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_FONTTEXT;
+        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_ABOUTOLL;
+        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_REMARK;
+        private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_QQ_HEAD;
         private System.Windows.Forms.ToolStripMenuItem TSM_SYSTEM_QQ_BQ;
-        private System.Windows.Forms.PictureBox _monuseRightClickSelectPic;
+        private System.Windows.Forms.PictureBox _mouseRightClickSelectPic;
 
         private Solnetro.IO.QQ.QQFaceFile _qqFaceFile;
     }

@@ -115,7 +115,7 @@ namespace OLL
                     {
                         progressBarInit.Value += Convert.ToInt32(ipos);
                         lab_pbar_remark.Text = progressBarInit.Value + "%";
-                        lab_Totle.Text = _picCount + "个";
+                        lab_Total.Text = _picCount + "个";
                     }
                 }
                 if (_group_pic_Count != 0) lab_group.Text = _group_pic_Count + "个";

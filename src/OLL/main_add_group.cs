@@ -49,7 +49,7 @@ namespace OLL
                 tabPage.Name = "pic_TabPage" + _pagTableID;
                 tabPage.UseVisualStyleBackColor = true;
                 tabPage.AutoScroll = true;
-                tabPage.ContextMenuStrip = cms_TabPanl;
+                tabPage.ContextMenuStrip = cms_TabPanel;
                 tab_C_Box.TabPages.Add(tabPage);
                 tab_C_Box.SelectTab(tabPage);
                 _pagTableID += 1;

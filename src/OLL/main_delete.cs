@@ -14,7 +14,7 @@ namespace OLL
         private void tsm_Delete_Pic_Click(object sender, EventArgs e)
         {
             //得到要删除的图片
-            PictureBox thumbnailPicture = _monuseRightClickSelectPic;
+            PictureBox thumbnailPicture = _mouseRightClickSelectPic;
             string str = thumbnailPicture.ImageLocation;
             string str2 = thumbnailPicture.Tag.ToString();
             //页面移除图片
@@ -28,7 +28,7 @@ namespace OLL
             MessageBox.Show("删除成功！");
             lab_group.Text = (Convert.ToInt32((lab_group.Text).Replace("个", "")) - 1) + "个";
             _picCount -= 1;
-            lab_Totle.Text = _picCount + "个";
+            lab_Total.Text = _picCount + "个";
 
         }
 

@@ -20,7 +20,7 @@ namespace OLL
         {
             //数据整理
             TabPage _tableCur = tab_C_Box.SelectedTab;
-            PictureBox pb = _monuseRightClickSelectPic;
+            PictureBox pb = _mouseRightClickSelectPic;
             TabPage _tableNew = (TabPage)((ToolStripMenuItem)sender).Tag;
 
             //判断当前目录新表情目录中是否存在该图片，以及判断当前页面中是否存在 
@@ -74,7 +74,7 @@ namespace OLL
         {
             //数据整理
             TabPage _tableCur = tab_C_Box.SelectedTab;
-            PictureBox pb = _monuseRightClickSelectPic;
+            PictureBox pb = _mouseRightClickSelectPic;
             PictureBox _picInit = new PictureBox();
             TabPage _tableNew = (TabPage)((ToolStripMenuItem)sender).Tag;
 
@@ -119,7 +119,7 @@ namespace OLL
             _picInit.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(_picInit.ImageLocation));
             MessageBox.Show("复制完成！");
             _picCount++;
-            lab_Totle.Text = _picCount + "个";
+            lab_Total.Text = _picCount + "个";
 
         }
 
@@ -145,7 +145,7 @@ namespace OLL
             if (tab_C_Box.SelectedTab.Name == "tab_I_Init")
             {
                 tsm_OVER_NAME.Enabled = false;
-                tsm_DELETE_PANTL.Enabled = false;
+                tsm_DELETE_PANEL.Enabled = false;
                 tsm_SYS_DELETE_GROUP.Enabled = false;
                 tsm_SYS_EDIT_GROUP_NAME.Enabled = false;
             }
@@ -153,7 +153,7 @@ namespace OLL
             {
                 tsm_SYS_DELETE_GROUP.Enabled = true;
                 tsm_OVER_NAME.Enabled = true;
-                tsm_DELETE_PANTL.Enabled = true;
+                tsm_DELETE_PANEL.Enabled = true;
                 tsm_SYS_EDIT_GROUP_NAME.Enabled = true;
             }
         }
@@ -209,7 +209,7 @@ namespace OLL
         private void cms_TAB_PIC_Opening(object sender, CancelEventArgs e)
         {
             //记录选中的表情
-            _monuseRightClickSelectPic = (PictureBox)cms_TAB_PIC.SourceControl;
+            _mouseRightClickSelectPic = (PictureBox)cms_TAB_PIC.SourceControl;
         }
 
         /// <summary>

@@ -220,7 +220,7 @@ namespace OLL
         #endregion
 
         #region 图片另存为
-        private void tsm_PIC_SAVE_ATHER_Click(object sender, EventArgs e)
+        private void tsm_PIC_SAVE_AS_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog saveFileDialog = new FolderBrowserDialog();
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -234,7 +234,7 @@ namespace OLL
                         IOUtils.CreateFolder(targPath);
                     }
                     //有右击获得图片
-                    string kic = _monuseRightClickSelectPic.Tag.ToString();
+                    string kic = _mouseRightClickSelectPic.Tag.ToString();
                     if (File.Exists(kic) == true)
                     {
                         //拷贝到硬盘位置
@@ -299,7 +299,7 @@ namespace OLL
             DeleteGroup();
         }
 
-        private void tsm_DELETE_PANTL_Click(object sender, EventArgs e)
+        private void tsm_DELETE_PANEL_Click(object sender, EventArgs e)
         {
             DeleteGroup();
         }

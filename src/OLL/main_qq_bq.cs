@@ -24,7 +24,7 @@ namespace OLL
             tp.Text = _pageInfo.PageText;
             tp.UseVisualStyleBackColor = true;
             tp.AutoScroll = true;
-            tp.ContextMenuStrip = cms_TabPanl;
+            tp.ContextMenuStrip = cms_TabPanel;
 
 
             //添加到窗体中

@@ -60,14 +60,14 @@ namespace OLL
         #endregion
 
         #region 值提
-        private void TSM_SYSTEM_FONGTEXT_Click(object sender, EventArgs e)
+        private void TSM_SYSTEM_FONTTEXT_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.faces.example/forum-181-1.html?f_i=glq");
         }
         #endregion
 
         #region 关于说明
-        private void TSM_SySTEM_ABOUTOLL_Click(object sender, EventArgs e)
+        private void TSM_SYSTEM_ABOUTOLL_Click(object sender, EventArgs e)
         {
             Help _help = new Help();
             _help.ShowDialog();
@@ -79,14 +79,14 @@ namespace OLL
         /// <summary>
         /// 操作说明
         /// </summary>
-        private void TSM_SYSTEM_REMSRK_Click(object sender, EventArgs e)
+        private void TSM_SYSTEM_REMARK_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.faces.example/thread-33486-1-1.html?f_i=glq");
         }
         #endregion
 
         #region QQ资源下载
-        private void TSM_SYSTEM_QQ_HEAND_Click(object sender, EventArgs e)
+        private void TSM_SYSTEM_QQ_HEAD_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.faces.example/forum-185-1.html?f_i=glq");
         }

@@ -15,7 +15,7 @@ namespace OLL.Tests
         /// </summary>
         private static void FaceMenu(Ui ui, PictureBox face, ToolStripItem item)
         {
-            typeof(main).GetField("_monuseRightClickSelectPic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui.Main, face);
+            typeof(main).GetField("_mouseRightClickSelectPic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui.Main, face);
             item.PerformClick();
         }
 
@@ -44,7 +44,7 @@ namespace OLL.Tests
 
                 Assert.Equal("本次成功添加1个表情！", ui.AddFaces("ts_IN_PIC", files[0], ui.Image("g.png", Color.Blue)));
                 Assert.Equal(new Point(96, 85), ui.Faces(ui.Tabs.SelectedTab)[11].Location);
-                Assert.Equal("12个", ui.Get<Label>("lab_Totle").Text);
+                Assert.Equal("12个", ui.Get<Label>("lab_Total").Text);
                 Assert.Equal("12个", ui.Get<Label>("lab_group").Text);
             }
         }
@@ -85,18 +85,18 @@ namespace OLL.Tests
                 Assert.Equal(new Point(96, 10), faces[2].Location);
                 Assert.False(File.Exists(Path.Combine(ui.Dir, "temp", "tab_I_Init", "b.png")));
                 Assert.True(File.Exists(Path.Combine(ui.Dir, "temp", "pic_TabPage0", "bfixed.bmp")));
-                Assert.Equal("4个", ui.Get<Label>("lab_Totle").Text);
+                Assert.Equal("4个", ui.Get<Label>("lab_Total").Text);
 
                 string saved = Path.Combine(ui.Dir, "saved");
                 ui.Then(f => Ui.ChooseFolder(f, saved));
-                FaceMenu(ui, faces[2], ui.Get<ToolStripItem>("tsm_PIC_SAVE_ATHER"));
+                FaceMenu(ui, faces[2], ui.Get<ToolStripItem>("tsm_PIC_SAVE_AS"));
                 Assert.True(File.Exists(Path.Combine(saved, "c.png")));
 
                 FaceMenu(ui, faces[0], ui.Get<ToolStripItem>("tsm_Delete_Pic"));
                 Assert.Equal(new[] { faces[2] }, ui.Faces(home));
                 Assert.Equal(new Point(10, 10), faces[2].Location);
                 Assert.False(File.Exists(Path.Combine(ui.Dir, "temp", "tab_I_Init", "afixed.bmp")));
-                Assert.Equal("3个", ui.Get<Label>("lab_Totle").Text);
+                Assert.Equal("3个", ui.Get<Label>("lab_Total").Text);
             }
         }
     }

@@ -107,11 +107,11 @@ namespace OLL.Tests
                 ui.AddGroup("甲");
                 ui.AddGroup("乙");
                 Assert.Equal("0个", ui.Get<Label>("lab_group").Text);
-                Assert.True(ui.Get<ToolStripMenuItem>("tsm_DELETE_PANTL").Enabled);
+                Assert.True(ui.Get<ToolStripMenuItem>("tsm_DELETE_PANEL").Enabled);
 
                 ui.Tabs.SelectedIndex = 0;
                 Assert.Equal("2个", ui.Get<Label>("lab_group").Text);
-                Assert.False(ui.Get<ToolStripMenuItem>("tsm_DELETE_PANTL").Enabled);
+                Assert.False(ui.Get<ToolStripMenuItem>("tsm_DELETE_PANEL").Enabled);
                 Assert.False(ui.Get<ToolStripMenuItem>("tsm_SYS_DELETE_GROUP").Enabled);
                 Assert.Equal(new[] { "甲", "乙" }, ui.Get<ToolStripMenuItem>("tsm_Move_Pic").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                 Assert.Equal(new[] { "甲", "乙" }, ui.Get<ToolStripMenuItem>("tsm_Copy_Pic").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));

@@ -80,7 +80,7 @@ namespace OLL.Tests
             {
                 string title = null;
                 ui.Then(f => { title = f.Text; ((Button)f.AcceptButton).PerformClick(); });
-                ui.Click("TSM_SySTEM_ABOUTOLL");
+                ui.Click("TSM_SYSTEM_ABOUTOLL");
                 Assert.Equal("关于表情管理器", title);
             }
         }

@@ -72,7 +72,7 @@ namespace OLL.Tests
                 Assert.Equal(new[] { "默认", "甲", "custom_faces", "甲" }, ui.TabTexts());
                 Assert.Equal(2, ui.Faces(ui.Tabs.TabPages[2]).Length);
                 Assert.Equal(1, ui.Faces(ui.Tabs.TabPages[3]).Length);
-                Assert.Equal("6个", ui.Get<Label>("lab_Totle").Text);
+                Assert.Equal("6个", ui.Get<Label>("lab_Total").Text);
                 string copy = ui.Faces(ui.Tabs.TabPages[2])[1].Tag.ToString();
                 Assert.Equal(File.ReadAllBytes(Path.Combine(ui.Dir, "temp", "tab_I_Init", "b.gif")), File.ReadAllBytes(copy));
             }
