@@ -16,12 +16,12 @@ namespace OLL
             _qqFaceFile = new QQFaceFile();
         }
 
-        private delegate void IVSetPagTabeID(int addCount);
-        public void SetPagTabeID(int addCount)
+        private delegate void IVAddPagTableID(int addCount);
+        public void AddPagTableID(int addCount)
         {
             if (InvokeRequired)
             {
-                IVSetPagTabeID _setPagTabeID = new IVSetPagTabeID(SetPagTabeID);
+                IVAddPagTableID _setPagTabeID = new IVAddPagTableID(AddPagTableID);
                 Invoke(_setPagTabeID, new object[] { addCount });
             }
             else
@@ -30,17 +30,17 @@ namespace OLL
             }
         }
 
-        private delegate void IVSetPicURL(System.Windows.Forms.PictureBox pic, bool isHY);
-        private void SetPicURL(System.Windows.Forms.PictureBox pic, bool isHY)
+        private delegate void IVSetPicImage(System.Windows.Forms.PictureBox pic, bool isRestore);
+        private void SetPicImage(System.Windows.Forms.PictureBox pic, bool isRestore)
         {
             if (InvokeRequired)
             {
-                IVSetPicURL _iVSetPicURL = new IVSetPicURL(SetPicURL);
-                Invoke(_iVSetPicURL, new object[] { pic, isHY });
+                IVSetPicImage _iVSetPicImage = new IVSetPicImage(SetPicImage);
+                Invoke(_iVSetPicImage, new object[] { pic, isRestore });
             }
             else
             {
-                if (isHY == true)
+                if (isRestore == true)
                 {
                     pic.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(pic.ImageLocation));
                     pic.Paint += new PaintEventHandler(pictureBoxInit_Paint);
@@ -63,17 +63,17 @@ namespace OLL
             }
             else
             {
-                return GetTabPanlPicList(isAll);
+                return GetTabPanelPicList(isAll);
             }
         }
 
-        private delegate void SetPosBeginOrEndProIV(bool isBegin, string _showMessAge = "");
-        private void SetPosBeginOrEndPro(bool isBegin, string _showMessAge = "")
+        private delegate void SetPosBeginOrEndProIV(bool isBegin, string _showMessage = "");
+        private void SetPosBeginOrEndPro(bool isBegin, string _showMessage = "")
         {
             if (InvokeRequired)
             {
                 SetPosBeginOrEndProIV _setPosBeginOrEndProIV = new SetPosBeginOrEndProIV(SetPosBeginOrEndPro);
-                Invoke(_setPosBeginOrEndProIV, new object[] {isBegin,_showMessAge });
+                Invoke(_setPosBeginOrEndProIV, new object[] {isBegin,_showMessage });
             }
             else
             {
@@ -85,8 +85,8 @@ namespace OLL
                 }
                 else
                 {
-                    SetTextMesssage(100,true);
-                    MessageBox.Show(_showMessAge);
+                    SetTextMessage(100,true);
+                    MessageBox.Show(_showMessage);
                     progressBarInit.Visible = false;
                     lab_pbar_remark.Text = "";
                     progressBarInit.Value = 0;
@@ -95,11 +95,11 @@ namespace OLL
         }
 
         private delegate void SetPos(int ipos, bool isOver, int _group_pic_Count = 0);
-        private void SetTextMesssage(int ipos, bool isOver, int _group_pic_Count = 0)
+        private void SetTextMessage(int ipos, bool isOver, int _group_pic_Count = 0)
         {
             if (InvokeRequired)
             {
-                SetPos _setPos = new SetPos(SetTextMesssage);
+                SetPos _setPos = new SetPos(SetTextMessage);
                 Invoke(_setPos, new object[] { ipos, isOver, _group_pic_Count });
             }
             else

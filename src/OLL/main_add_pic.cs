@@ -67,7 +67,7 @@ namespace OLL
         /// <param name="objPageInfo"></param>
         private void BindAddPic(object objPageInfo)
         {
-            SetTextMesssage(5,false);
+            SetTextMessage(5,false);
             //数据转换
             PageInfoForAddPic _pageInfo = (PageInfoForAddPic)objPageInfo;
             String[] ary = _pageInfo.Ary;
@@ -77,17 +77,17 @@ namespace OLL
             controlInControl.ControlMain = _pageInfo.C_tabPage;
             controlInControl.Itype = 2;
 
-            if (IO_Base.GetThumbnailPath(_pageInfo.C_tabPage.Name))
+            if (IO_Base.CreatePageFolder(_pageInfo.C_tabPage.Name))
             {
-                SetTextMesssage(3, false);
+                SetTextMessage(3, false);
                 //写入原图
                 String _savePath = ".\\temp\\" + _pageInfo.C_tabPage.Name;
-                int picLocatioIColumn = SetPicLocation(_pageInfo.C_tabPage);
+                int oldPicCount = SetPicLocation(_pageInfo.C_tabPage);
                 int addCount = 0;
                 UISafeInvoker _safeInvoker = new UISafeInvoker(tab_C_Box);
 
-                double _tehp = Convert.ToDouble(90) / Convert.ToDouble(ary.Length);
-                double log = 0;
+                double _step = Convert.ToDouble(90) / Convert.ToDouble(ary.Length);
+                double progress = 0;
                 for (int i = 0; i < ary.Length; i++)
                 {
                     String _hb_pic = null, _xg_sl_pic = null;
@@ -108,7 +108,7 @@ namespace OLL
                         _picInit.Paint += new PaintEventHandler(pictureBoxInit_Paint);
                         //图片复制并修改大小
                         IO_Base.CopyPic(ary[i], _hb_pic);
-                        IO_Base.SmallPicMustWithORintHeight(ary[i], _xg_sl_pic, 60, 60);
+                        IO_Base.SmallPicWithWidthAndHeight(ary[i], _xg_sl_pic, 60, 60);
                         _picInit.ImageLocation = _xg_sl_pic;
                         _picInit.Tag = _hb_pic;
                         _picInit.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(_xg_sl_pic));
@@ -133,8 +133,8 @@ namespace OLL
                         _picLocation.IColumn++;
                         _picCount++;
                         addCount++;
-                        log += _tehp;
-                        SetTextMesssage(Convert.ToInt32(Math.Floor(log - Math.Floor(log) + _tehp)), false, i + picLocatioIColumn + 1);
+                        progress += _step;
+                        SetTextMessage(Convert.ToInt32(Math.Floor(progress - Math.Floor(progress) + _step)), false, i + oldPicCount + 1);
                     }
                     catch (Exception ee)
                     {
@@ -144,7 +144,7 @@ namespace OLL
                     }
                 }
 
-                SetTextMesssage(100, true,addCount + picLocatioIColumn);
+                SetTextMessage(100, true,addCount + oldPicCount);
                 SetProgressBarInitEnd("本次成功添加"+addCount+ "个表情！");
             }
         }
@@ -156,7 +156,7 @@ namespace OLL
         private void PictureBox_imgSrcHover(object objPic)
         {
             PictureBox pic = (PictureBox)objPic;
-            SetPicURL(pic, false);
+            SetPicImage(pic, false);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace OLL
         private void PictureBox_imgSrcLeave(object objPic)
         {
             PictureBox pic = (PictureBox)objPic;
-            SetPicURL(pic, true);
+            SetPicImage(pic, true);
         }
 
         /// <summary>

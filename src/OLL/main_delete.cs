@@ -15,16 +15,16 @@ namespace OLL
         {
             //得到要删除的图片
             PictureBox thumbnailPicture = _mouseRightClickSelectPic;
-            string str = thumbnailPicture.ImageLocation;
-            string str2 = thumbnailPicture.Tag.ToString();
+            string thumbnailPath = thumbnailPicture.ImageLocation;
+            string picPath = thumbnailPicture.Tag.ToString();
             //页面移除图片
-            TabPage _collection = tab_C_Box.SelectedTab;
-            SetTabPagePicOverStore(_collection, thumbnailPicture);
-            _collection.Controls.Remove(thumbnailPicture);
+            TabPage tabPage = tab_C_Box.SelectedTab;
+            ResetTabPagePicLocation(tabPage, thumbnailPicture);
+            tabPage.Controls.Remove(thumbnailPicture);
             thumbnailPicture.Dispose();
             //垃圾回收
-            IO_Base.DeleteFile(str);
-            IO_Base.DeleteFile(str2);
+            IO_Base.DeleteFile(thumbnailPath);
+            IO_Base.DeleteFile(picPath);
             MessageBox.Show("删除成功！");
             lab_group.Text = (Convert.ToInt32((lab_group.Text).Replace("个", "")) - 1) + "个";
             _picCount -= 1;
@@ -37,7 +37,7 @@ namespace OLL
         /// </summary>
         /// <param name="tp">面板</param>
         /// <param name="pb">需要排除的表情</param>
-        private void SetTabPagePicOverStore(TabPage tp, PictureBox pb)
+        private void ResetTabPagePicLocation(TabPage tp, PictureBox pb)
         {
             int X = 10;
             int Y = 10;

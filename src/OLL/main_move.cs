@@ -24,7 +24,7 @@ namespace OLL
             TabPage _tableNew = (TabPage)((ToolStripMenuItem)sender).Tag;
 
             //判断当前目录新表情目录中是否存在该图片，以及判断当前页面中是否存在 
-            IO_Base.GetThumbnailPath(_tableNew .Name);
+            IO_Base.CreatePageFolder(_tableNew .Name);
             String PicTag = pb.Tag.ToString();
             String newPicTag = pb.Tag.ToString().Replace("\\" + _tableCur.Name + "\\", "\\" + _tableNew .Name + "\\");
             if (File.Exists(newPicTag) == true)
@@ -34,16 +34,16 @@ namespace OLL
             }
 
             //得到图片路径
-            string newPicImag = pb.ImageLocation;
-            string newPicImag2 = newPicImag.Replace("\\" + _tableCur.Name + "\\", "\\" + _tableNew.Name + "\\");
+            string picImag = pb.ImageLocation;
+            string newPicImag2 = picImag.Replace("\\" + _tableCur.Name + "\\", "\\" + _tableNew.Name + "\\");
             //复制图片到新的相册
-            IO_Base.CopyPic(newPicImag, newPicImag2);
+            IO_Base.CopyPic(picImag, newPicImag2);
             IO_Base.CopyPic(PicTag, newPicTag);
 
             //现在目录控件中删除
             pb.Tag = newPicTag;
             pb.ImageLocation = newPicImag2;
-            SetTabPagePicOverStore(_tableCur, pb);
+            ResetTabPagePicLocation(_tableCur, pb);
             //在新的目录控件中移动
             SetPicLocation(_tableNew);
             if (_picLocation.IColumn % 10 == 0)
@@ -60,7 +60,7 @@ namespace OLL
 
             //删除旧表情
             IO_Base.DeleteFile(PicTag);
-            IO_Base.DeleteFile(newPicImag);
+            IO_Base.DeleteFile(picImag);
 
 
             MessageBox.Show("移动完成！");
@@ -79,7 +79,7 @@ namespace OLL
             TabPage _tableNew = (TabPage)((ToolStripMenuItem)sender).Tag;
 
             //判断当前目录新表情目录中是否存在该图片，以及判断当前页面中是否存在 
-            IO_Base.GetThumbnailPath(_tableNew.Name);
+            IO_Base.CreatePageFolder(_tableNew.Name);
             String PicTag = pb.Tag.ToString();
             String newPicTag = pb.Tag.ToString().Replace("\\" + _tableCur.Name + "\\", "\\" + _tableNew.Name + "\\");
             if (File.Exists(newPicTag) == true)

@@ -17,7 +17,7 @@ namespace OLL
         /// <summary>
         /// 得到所有页面的内容
         /// </summary>
-        private List<Solnetro.IO.QQ.PageInfo> GetTabPanlPicList(bool isAll)
+        private List<Solnetro.IO.QQ.PageInfo> GetTabPanelPicList(bool isAll)
         {
             List<Solnetro.IO.QQ.PageInfo> _currtPageList = new List<Solnetro.IO.QQ.PageInfo>();
             if (isAll == true)
@@ -39,7 +39,7 @@ namespace OLL
                     {
                         _pag.PageText = tabPage.Text;
                         _pag.PageName = tabPage.Name;
-                        _pag.PageImgeList = _currtPagePicArry;
+                        _pag.PageImageList = _currtPagePicArry;
                         _currtPageList.Add(_pag);
                     }
                 }
@@ -59,7 +59,7 @@ namespace OLL
                         continue;
                     _currtPagePicArry.Add(((PictureBox)c).Tag.ToString());
                 }
-                _pag.PageImgeList = _currtPagePicArry;
+                _pag.PageImageList = _currtPagePicArry;
                 _currtPageList.Add(_pag);
             }
             return _currtPageList;
@@ -109,7 +109,7 @@ namespace OLL
                 if (string.IsNullOrEmpty(op.SavePath) == false)
                 {
                     //得到要导出的页面
-                    List<PageInfo> _outPageInfo = GetTabPanlPicList(isAll);
+                    List<PageInfo> _outPageInfo = GetTabPanelPicList(isAll);
 
                     if (op.Is_old_name == true)
                     {
@@ -208,7 +208,7 @@ namespace OLL
             saveFileDialog.RestoreDirectory = true;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                List<PageInfo> _currtPageList = GetTabPanlPicList(isAll);
+                List<PageInfo> _currtPageList = GetTabPanelPicList(isAll);
                 if (_currtPageList.Count > 0)
                 {
                     _qqFaceFile.Compress_GL(saveFileDialog.FileName, _currtPageList, this);
@@ -234,11 +234,11 @@ namespace OLL
                         IOUtils.CreateFolder(targPath);
                     }
                     //有右击获得图片
-                    string kic = _mouseRightClickSelectPic.Tag.ToString();
-                    if (File.Exists(kic) == true)
+                    string picPath = _mouseRightClickSelectPic.Tag.ToString();
+                    if (File.Exists(picPath) == true)
                     {
                         //拷贝到硬盘位置
-                        File.Copy(kic, string.Format("{0}{1}", targPath, Path.GetFileName(kic)), true);
+                        File.Copy(picPath, string.Format("{0}{1}", targPath, Path.GetFileName(picPath)), true);
                     }
                     MessageBox.Show("完成");
                 }
@@ -310,7 +310,7 @@ namespace OLL
         private void DeleteGroup()
         {
             //记录+删除表情条目
-            TabPage _pagDleledi = tab_C_Box.SelectedTab;
+            TabPage _pagDeleted = tab_C_Box.SelectedTab;
             if (tab_C_Box.TabCount == 1)
             {
                 MessageBox.Show("默认表情分组不能删除");
@@ -321,7 +321,7 @@ namespace OLL
                 List<PageInfo> _pagListAll = new List<PageInfo>();
                 foreach (TabPage tabPage in tab_C_Box.TabPages)
                 {
-                    if (tabPage != _pagDleledi)
+                    if (tabPage != _pagDeleted)
                     {
                         PageInfo _pageInfo = new PageInfo();
                         _pageInfo.PageName = tabPage.Name;
@@ -354,16 +354,16 @@ namespace OLL
                             System.IO.Directory.CreateDirectory(".\\temp\\" + _pagTo.Name);
                         }
                         SetPicLocation(_pagTo);
-                        for (int j = 0; j < _pagDleledi.Controls.Count; j++)
+                        for (int j = 0; j < _pagDeleted.Controls.Count; j++)
                         {
-                            if ((_pagDleledi.Controls[j] is PictureBox) == false)
+                            if ((_pagDeleted.Controls[j] is PictureBox) == false)
                                 continue; 
                             {
                                 //得到PIC并判断文件是否存在
-                                PictureBox Pic = (PictureBox)_pagDleledi.Controls[j];
-                                String newImgLoaction = Pic.ImageLocation.Replace("\\" + _pagDleledi.Name + "\\", "\\" + _pagTo.Name + "\\");
-                                String newTag = Pic.Tag.ToString().Replace("\\" + _pagDleledi.Name + "\\", "\\" + _pagTo.Name + "\\");
-                                if (File.Exists(newImgLoaction))
+                                PictureBox Pic = (PictureBox)_pagDeleted.Controls[j];
+                                String newImgLocation = Pic.ImageLocation.Replace("\\" + _pagDeleted.Name + "\\", "\\" + _pagTo.Name + "\\");
+                                String newTag = Pic.Tag.ToString().Replace("\\" + _pagDeleted.Name + "\\", "\\" + _pagTo.Name + "\\");
+                                if (File.Exists(newImgLocation))
                                 {
                                     continue;
                                 }
@@ -371,13 +371,13 @@ namespace OLL
                                 {
                                     try
                                     {
-                                        IO_Base.CopyPic(Pic.ImageLocation, newImgLoaction);
+                                        IO_Base.CopyPic(Pic.ImageLocation, newImgLocation);
                                         IO_Base.CopyPic(Pic.Tag.ToString(), newTag);
                                         IO_Base.DeleteFile(Pic.ImageLocation);
                                         IO_Base.DeleteFile(Pic.Tag.ToString());
                                     }
                                     catch { continue; }
-                                    Pic.ImageLocation = newImgLoaction;
+                                    Pic.ImageLocation = newImgLocation;
                                     Pic.Tag = newTag;
                                     Pic.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(Pic.ImageLocation));
                                     //定义位置
@@ -399,7 +399,7 @@ namespace OLL
                         }
                         try
                         {
-                            System.IO.Directory.Delete(".\\temp\\" + _pagDleledi.Name);
+                            System.IO.Directory.Delete(".\\temp\\" + _pagDeleted.Name);
                         }
                         catch { }
                     }
@@ -408,13 +408,13 @@ namespace OLL
                         //现在物理目录中删除该文件夹
                         try
                         {
-                            IOUtils.DeleteFolderAll(".\\temp\\" + _pagDleledi.Name);
+                            IOUtils.DeleteFolderAll(".\\temp\\" + _pagDeleted.Name);
                         }
                         catch { }
                     }
 
                     //移除用户控件
-                    foreach (Control _contrl in _pagDleledi.Controls.Cast<Control>().ToArray())
+                    foreach (Control _contrl in _pagDeleted.Controls.Cast<Control>().ToArray())
                     {
                         if ((_contrl is PictureBox) == false) continue;
                         {
@@ -422,7 +422,7 @@ namespace OLL
                         }
                     }
                     //移除目录分组
-                    tab_C_Box.TabPages.Remove(_pagDleledi);
+                    tab_C_Box.TabPages.Remove(_pagDeleted);
                 }
             }
         }

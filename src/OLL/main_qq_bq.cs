@@ -45,18 +45,18 @@ namespace OLL
             controlInControl.Itype = 2;
 
             //进度栏总进度
-            double _tehp = Convert.ToDouble(_par);
+            double _step = Convert.ToDouble(_par);
             try
             {
-                _tehp = Convert.ToDouble(_par) / Convert.ToDouble(_pageInfo.PageImgeList.Count);
+                _step = Convert.ToDouble(_par) / Convert.ToDouble(_pageInfo.PageImageList.Count);
             }
             catch
             {
-                _tehp = Convert.ToDouble(_par);
+                _step = Convert.ToDouble(_par);
             }
-            double log = 0; //纪录当前加载进度
+            double progress = 0; //纪录当前加载进度
             //循环赋值图片
-            for (int j = 0; j < _pageInfo.PageImgeList.Count; j++)
+            for (int j = 0; j < _pageInfo.PageImageList.Count; j++)
             {
                 //预定义一个PictureBoxInit图形实例
                 PictureBox _picInit = new PictureBox();
@@ -66,7 +66,7 @@ namespace OLL
                 try
                 {
                     //得到图片地址
-                    String tempPath = _pageInfo.PageImgeList[j];
+                    String tempPath = _pageInfo.PageImageList[j];
                     _picInit.Tag = tempPath;
                     _picInit.ImageLocation = System.IO.Path.ChangeExtension(tempPath, null) + "fixed.bmp"; ;
                     _picInit.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(_picInit.ImageLocation));
@@ -91,9 +91,9 @@ namespace OLL
                     _safeInvokerForPnl.Invoker(new EventHandler(IVControlInControl), controlInControl, null);
                     _picLocation.Location_X = _picLocation.Location_X + 86;
                     _picLocation.IColumn++;
-                    log += _tehp;
+                    progress += _step;
                     _picCount++;
-                    SetTextMesssage(Convert.ToInt32(Math.Floor(log - Math.Floor(log) + _tehp)), false, j + 1);
+                    SetTextMessage(Convert.ToInt32(Math.Floor(progress - Math.Floor(progress) + _step)), false, j + 1);
 
                 }
                 catch (Exception ee)
@@ -103,7 +103,7 @@ namespace OLL
             #endregion
             try
             {
-                if (_par != Convert.ToInt32(log)) SetTextMesssage(Convert.ToInt32(Math.Floor(_par - log)), false, 0);
+                if (_par != Convert.ToInt32(progress)) SetTextMessage(Convert.ToInt32(Math.Floor(_par - progress)), false, 0);
             }
             catch
             { }
@@ -118,14 +118,14 @@ namespace OLL
         {
             if (isOnly == true)
             {
-                SetTextMesssage(_pary, true);
+                SetTextMessage(_pary, true);
             }
             else {
                 if (_pary > 0)
                 {
                     for (int i = 0; i < _pary; i++)
                     {
-                        SetTextMesssage(1, false);
+                        SetTextMessage(1, false);
                     }
                 }
             }
@@ -134,10 +134,10 @@ namespace OLL
         /// <summary>
         /// 设置进度条结束
         /// </summary>
-        /// <param name="_showMessAge"></param>
-        public void SetProgressBarInitEnd(String _showMessAge)
+        /// <param name="_showMessage"></param>
+        public void SetProgressBarInitEnd(String _showMessage)
         {
-            SetPosBeginOrEndPro(false, _showMessAge);
+            SetPosBeginOrEndPro(false, _showMessage);
         }
      
         /// <summary>

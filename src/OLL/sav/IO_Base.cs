@@ -13,7 +13,7 @@ namespace OLL.sav
         /// <summary>
         /// 确保分组的临时表情目录 .\temp\分组名 存在
         /// </summary>
-        public static bool GetThumbnailPath(String pageName)
+        public static bool CreatePageFolder(String pageName)
         {
             return Directory.CreateDirectory(".\\temp\\" + pageName).Exists;
         }
@@ -29,7 +29,7 @@ namespace OLL.sav
         /// <summary>
         /// 生成指定宽高的BMP缩略图（fixed图片）
         /// </summary>
-        public static void SmallPicMustWithORintHeight(String sourcePath, String targetPath, int width, int height)
+        public static void SmallPicWithWidthAndHeight(String sourcePath, String targetPath, int width, int height)
         {
             using (Image image = Image.FromStream(ConvertToMemoryStreamByPicValue(sourcePath)))
             using (Bitmap bitmap = new Bitmap(image, width, height))

@@ -21,6 +21,6 @@ namespace Solnetro.IO.QQ
         /// <summary>
         /// 分组中表情原图的路径
         /// </summary>
-        public List<String> PageImgeList { get; set; }
+        public List<String> PageImageList { get; set; }
     }
 }

@@ -85,15 +85,15 @@ namespace Solnetro.IO.QQ
                         try
                         {
                             xmlFileBuilder.AppendFormat("<CUSTOMFACEGROUP name=\"{0}\" version=\"{1}\" count=\"{2}\">\r\n",
-                                group.PageText, "1003", group.PageImgeList.Count);
-                            double pv = total / Convert.ToDouble(group.PageImgeList.Count);
-                            double NVV = 0;
+                                group.PageText, "1003", group.PageImageList.Count);
+                            double pv = total / Convert.ToDouble(group.PageImageList.Count);
+                            double progress = 0;
 
-                            for (int itemIndex = 0; itemIndex < group.PageImgeList.Count; itemIndex++)
+                            for (int itemIndex = 0; itemIndex < group.PageImageList.Count; itemIndex++)
                             {
-                                var file = group.PageImgeList[itemIndex];
+                                var file = group.PageImageList[itemIndex];
                                 var filefixed = Path.ChangeExtension(file, null) + "fixed.bmp";
-                                string ItemShortcut = Guid.NewGuid().ToString().Replace("-", "");
+                                string itemID = Guid.NewGuid().ToString().Replace("-", "");
 
                                 StorageStream imgStream = sG.CreateStream(String.Format("{0}", itemIndex));
                                 try
@@ -136,15 +136,15 @@ namespace Solnetro.IO.QQ
                                     "<FILE ORG>{0}{5}</FILE ORG>\r\n" +
                                     "<FILE FIXED>{0}fixed{6}</FILE FIXED>\r\n" +
                                     "</FACE>\r\n",
-                                    ItemShortcut, "",
-                                    "", IOUtils.GetMultiFrame(group.PageImgeList[itemIndex]), itemIndex,
+                                    itemID, "",
+                                    "", IOUtils.GetMultiFrame(group.PageImageList[itemIndex]), itemIndex,
                                     Path.GetExtension(file),
                                     Path.GetExtension(filefixed));
 
 
-                                NVV += pv;
+                                progress += pv;
 
-                                _fromMain.SetProgressBarInitValue(Convert.ToInt32(Math.Floor(NVV - Math.Floor(NVV) + pv)), true);
+                                _fromMain.SetProgressBarInitValue(Convert.ToInt32(Math.Floor(progress - Math.Floor(progress) + pv)), true);
                             }
 
                             xmlFileBuilder.Append("</CUSTOMFACEGROUP>\r\n");
@@ -351,7 +351,7 @@ namespace Solnetro.IO.QQ
             }
         }
 
-        private string GL_ChangeLM(int count)
+        private string ToRomanNumeral(int count)
         {
             string result = "";
             string[] n1 = { "", "M", "MM", "MMM" };
@@ -515,7 +515,7 @@ namespace Solnetro.IO.QQ
             catch
             { }
 
-            int ppp = 0;
+            int pageIndex = 0;
             //创建流
             Storage s = storage.OpenStorage(EIP_FILES);
             try
@@ -543,9 +543,9 @@ namespace Solnetro.IO.QQ
 							//创建标签页
 							PageInfo NewList = new PageInfo();
 							NewList.PageText = groupMatch.Groups[1].Value;
-							NewList.PageName = "pic_TabPage" + (nowPageTablCount + ppp);
+							NewList.PageName = "pic_TabPage" + (nowPageTablCount + pageIndex);
 
-							_mainFrom.SetPagTabeID(1);
+							_mainFrom.AddPagTableID(1);
 
 							NowListPath = NowListPath + NewList.PageName + @"\";
 							List<string> imgNameList = new List<string>();
@@ -587,8 +587,8 @@ namespace Solnetro.IO.QQ
 									if (imgStreamFixed != null) imgStreamFixed.Dispose();
 								}
 							}
-							ppp++;
-							NewList.PageImgeList = imgNameList;
+							pageIndex++;
+							NewList.PageImageList = imgNameList;
 							_mainFrom.Bind_INBQB_Data(NewList, bfb);
 							#endregion
 
@@ -633,20 +633,20 @@ namespace Solnetro.IO.QQ
                 }
 
                 //读取文件组
-                int NLength = 0;//当前文件下有多少标准文件组
+                int pageCount = 0;//当前文件下有多少标准文件组
                 int bfb = 100;
                 try
                 {
-                    int qaz = 0;
-                    foreach (var VVV in storage.GetChildElementsInfo())
+                    int storageCount = 0;
+                    foreach (var info in storage.GetChildElementsInfo())
                     {
-                        if (VVV.StgType != StgElementType.Storage)//判断是否是文件组//不是文件组就跳过
+                        if (info.StgType != StgElementType.Storage)//判断是否是文件组//不是文件组就跳过
                         {
                             break;
                         }
-                        qaz++;//是文件组则累加
+                        storageCount++;//是文件组则累加
                     }
-                    bfb = 100 / qaz;
+                    bfb = 100 / storageCount;
                 }
                 catch
                 {
@@ -674,9 +674,9 @@ namespace Solnetro.IO.QQ
                         }
 
                         PageInfo NewList_GL = new PageInfo();
-                        NewList_GL.PageName = "pic_TabPage" + (nowPageTablCount + NLength);
+                        NewList_GL.PageName = "pic_TabPage" + (nowPageTablCount + pageCount);
                         //创建标签页
-                        _mainFrom.SetPagTabeID(1);
+                        _mainFrom.AddPagTableID(1);
                         NewList_GL.PageText = storage.Name + (( subStorage.Name != "0") ? "_" + subStorage.Name : "");
                         List<string> list_imgName_GL = new List<string>();
 
@@ -724,8 +724,8 @@ namespace Solnetro.IO.QQ
 
                         if ((fixedNumber == writeNumber) && (fixedNumber != 0))//写入的Fixed图像等于源图像数目
                         {
-                            NewList_GL.PageImgeList = list_imgName_GL;//保存图像镜响到List对象
-                            NLength++;
+                            NewList_GL.PageImageList = list_imgName_GL;//保存图像镜响到List对象
+                            pageCount++;
 
                             _mainFrom.Bind_INBQB_Data(NewList_GL, bfb);//添加进度条
                         }
@@ -773,8 +773,8 @@ namespace Solnetro.IO.QQ
         /// </summary>
         /// <param name="folderPath">存储路径</param>
         /// <param name="list">当前导出内容</param>
-        /// <param name="chage">是否修改为LLM格式</param>
-        public void OutputImage_GL(string folderPath, List<PageInfo> list, bool chage = false, string name_qianzhui = null, int type = 0)
+        /// <param name="change">是否修改为LLM格式</param>
+        public void OutputImage_GL(string folderPath, List<PageInfo> list, bool change = false, string namePrefix = null, int type = 0)
         {
             if (string.IsNullOrEmpty(folderPath))
             {
@@ -791,22 +791,22 @@ namespace Solnetro.IO.QQ
                 string writeFilePath = String.Format("{0}\\{1}\\", folderPath, group.PageText);
                 IOUtils.CreateFolder(writeFilePath);
 
-                if (chage)//是否修改图片名称
+                if (change)//是否修改图片名称
                 {
-                    for (int i = 0; i < group.PageImgeList.Count; i++)
+                    for (int i = 0; i < group.PageImageList.Count; i++)
                     {
-                        string that_a = (i + 1).ToString();
+                        string number = (i + 1).ToString();
                         if (type == 1)
                         {
-                            that_a = GL_ChangeLM(i + 1);
+                            number = ToRomanNumeral(i + 1);
                         }
-                        if (File.Exists(group.PageImgeList[i]))
-                            File.Copy(group.PageImgeList[i], string.Format("{0}{1}", writeFilePath, name_qianzhui + that_a + Path.GetExtension(group.PageImgeList[i])), true);
+                        if (File.Exists(group.PageImageList[i]))
+                            File.Copy(group.PageImageList[i], string.Format("{0}{1}", writeFilePath, namePrefix + number + Path.GetExtension(group.PageImageList[i])), true);
                     }
                 }
                 else
                 {
-                    foreach (var item in group.PageImgeList)
+                    foreach (var item in group.PageImageList)
                     {
                         if (File.Exists(item))
                             File.Copy(item, string.Format("{0}{1}", writeFilePath, Path.GetFileName(item)), true);
