@@ -21,8 +21,7 @@ namespace OLL
         {
             if (InvokeRequired)
             {
-                IVAddPagTableID _setPagTabeID = new IVAddPagTableID(AddPagTableID);
-                Invoke(_setPagTabeID, new object[] { addCount });
+                Invoke(new IVAddPagTableID(AddPagTableID), addCount);
             }
             else
             {
@@ -35,8 +34,7 @@ namespace OLL
         {
             if (InvokeRequired)
             {
-                IVSetPicImage _iVSetPicImage = new IVSetPicImage(SetPicImage);
-                Invoke(_iVSetPicImage, new object[] { pic, isRestore });
+                Invoke(new IVSetPicImage(SetPicImage), pic, isRestore);
             }
             else
             {
@@ -58,8 +56,7 @@ namespace OLL
         {
             if (InvokeRequired)
             {
-                IVGetGroupPicList _iVGetGroupPicList = new IVGetGroupPicList(GetGroupPicList);
-                return Invoke(_iVGetGroupPicList, new object[] { isAll });
+                return Invoke(new IVGetGroupPicList(GetGroupPicList), isAll);
             }
             else
             {
@@ -72,8 +69,7 @@ namespace OLL
         {
             if (InvokeRequired)
             {
-                SetPosBeginOrEndProIV _setPosBeginOrEndProIV = new SetPosBeginOrEndProIV(SetPosBeginOrEndPro);
-                Invoke(_setPosBeginOrEndProIV, new object[] {isBegin,_showMessage });
+                Invoke(new SetPosBeginOrEndProIV(SetPosBeginOrEndPro), isBegin, _showMessage);
             }
             else
             {
@@ -99,8 +95,7 @@ namespace OLL
         {
             if (InvokeRequired)
             {
-                SetPos _setPos = new SetPos(SetTextMessage);
-                Invoke(_setPos, new object[] { ipos, isOver, _group_pic_Count });
+                Invoke(new SetPos(SetTextMessage), ipos, isOver, _group_pic_Count);
             }
             else
             {
@@ -111,12 +106,9 @@ namespace OLL
                 }
                 else
                 {
-                    if (Convert.ToInt32(ipos) % 1 == 0)
-                    {
-                        progressBarInit.Value += Convert.ToInt32(ipos);
-                        lab_pbar_remark.Text = progressBarInit.Value + "%";
-                        lab_Total.Text = _picCount + "个";
-                    }
+                    progressBarInit.Value += ipos;
+                    lab_pbar_remark.Text = progressBarInit.Value + "%";
+                    lab_Total.Text = _picCount + "个";
                 }
                 if (_group_pic_Count != 0) lab_group.Text = _group_pic_Count + "个";
             }

@@ -86,7 +86,7 @@ namespace OLL
                 int addCount = 0;
                 UISafeInvoker _safeInvoker = new UISafeInvoker(tab_C_Box);
 
-                double _step = Convert.ToDouble(90) / Convert.ToDouble(ary.Length);
+                double _step = 90.0 / ary.Length;
                 double progress = 0;
                 for (int i = 0; i < ary.Length; i++)
                 {
@@ -120,10 +120,8 @@ namespace OLL
                             _picLocation.Location_Y = 10 + _picLocation.IRow * 75;
                             _picLocation.IRow++;
                         }
-                        Point p = new Point(_picLocation.Location_X, _picLocation.Location_Y);
-                        Size s = new Size(60, 60);
-                        _picInit.Location = p;
-                        _picInit.Size = s;
+                        _picInit.Location = new Point(_picLocation.Location_X, _picLocation.Location_Y);
+                        _picInit.Size = new Size(60, 60);
                         _picInit.MouseHover += new EventHandler(pictureBox_MouseHover);
                         _picInit.MouseLeave += new EventHandler(pictureBox_MouseLeave);
 

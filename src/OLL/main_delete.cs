@@ -47,7 +47,7 @@ namespace OLL
             {
                 if ((c is PictureBox) == false) continue;
                 else {
-                    if (isEnd == false && ((PictureBox)c) == pb)
+                    if (isEnd == false && c == pb)
                     {
                         isEnd = true;
                     }
@@ -55,8 +55,7 @@ namespace OLL
                     {
                         if (isEnd == true)
                         {
-                            Point p = new Point(X, Y);
-                            ((PictureBox)c).Location = p;
+                            c.Location = new Point(X, Y);
                         }
                         i = i + 1;
                         if (i % 10 == 0 && i != 0)

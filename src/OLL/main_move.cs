@@ -53,8 +53,7 @@ namespace OLL
                 _picLocation.Location_Y = 10 + _picLocation.IRow * 75;
                 _picLocation.IRow++;
             }
-            Point p = new Point(_picLocation.Location_X, _picLocation.Location_Y);
-            pb.Location = p;
+            pb.Location = new Point(_picLocation.Location_X, _picLocation.Location_Y);
             _tableNew.Controls.Add(pb);
             pb.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(pb.ImageLocation));
 
@@ -97,8 +96,7 @@ namespace OLL
             //构建cope图像
             _picInit.SizeMode = PictureBoxSizeMode.StretchImage;
             _picInit.ContextMenuStrip = cms_TAB_PIC;
-            Size s = new Size(60, 60);
-            _picInit.Size = s;
+            _picInit.Size = new Size(60, 60);
             //绑定时间
             _picInit.MouseHover += new EventHandler(pictureBox_MouseHover);
             _picInit.MouseLeave += new EventHandler(pictureBox_MouseLeave);
@@ -113,8 +111,7 @@ namespace OLL
                 _picLocation.Location_Y = 10 + _picLocation.IRow * 75;
                 _picLocation.IRow++;
             }
-            Point p = new Point(_picLocation.Location_X, _picLocation.Location_Y);
-            _picInit.Location = p;
+            _picInit.Location = new Point(_picLocation.Location_X, _picLocation.Location_Y);
             _tableNew.Controls.Add(_picInit);
             _picInit.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(_picInit.ImageLocation));
             MessageBox.Show("复制完成！");
@@ -179,7 +176,7 @@ namespace OLL
                 int newCount = 0;
                 foreach (TabPage tp in tab_C_Box.TabPages)
                 {
-                    if ((object)tab_C_Box.SelectedTab == (object)tp)
+                    if (tab_C_Box.SelectedTab == tp)
                         continue;
                     ToolStripMenuItem toolStripMenuItem1 = new ToolStripMenuItem();
                     toolStripMenuItem1.Name = "tsm_Copy_Pic_Item" + newCount;

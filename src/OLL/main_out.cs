@@ -193,8 +193,6 @@ namespace OLL
                 if (_currtPageList.Count > 0)
                 {
                     _qqFaceFile.Compress_GL(saveFileDialog.FileName, _currtPageList, this);
-                    String _str = saveFileDialog.FileName.ToString();
-                    String _str1 = _str.Substring(_str.LastIndexOf("\\") + 1);
                 }
             }
         }
@@ -212,8 +210,6 @@ namespace OLL
                 if (_currtPageList.Count > 0)
                 {
                     _qqFaceFile.Compress_GL(saveFileDialog.FileName, _currtPageList, this);
-                    String _str = saveFileDialog.FileName.ToString();
-                    String _str1 = _str.Substring(_str.LastIndexOf("\\") + 1);
                 }
             }
         }
@@ -388,8 +384,7 @@ namespace OLL
                                         _picLocation.Location_Y = 10 + _picLocation.IRow * 75;
                                         _picLocation.IRow++;
                                     }
-                                    Point p = new Point(_picLocation.Location_X, _picLocation.Location_Y);
-                                    Pic.Location = p;
+                                    Pic.Location = new Point(_picLocation.Location_X, _picLocation.Location_Y);
                                     _pagTo.Controls.Add(Pic);
                                     _picLocation.Location_X = _picLocation.Location_X + 86;
                                     _picLocation.IColumn++;
@@ -440,7 +435,6 @@ namespace OLL
         #region 画线设置
         private void pictureBoxInit_Paint(object sender, PaintEventArgs e)
         {
-            PictureBox p = (PictureBox)sender;
             Pen _pen = new Pen(Color.FromArgb(218, 226, 229));
             e.Graphics.DrawRectangle(_pen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
             _pen.Dispose();
@@ -448,7 +442,6 @@ namespace OLL
 
         private void pictureBoxHover_Paint(object sender, PaintEventArgs e)
         {
-            PictureBox p = (PictureBox)sender;
             Pen _pen = new Pen(Color.FromArgb(6, 107, 163));
             e.Graphics.DrawRectangle(_pen, e.ClipRectangle.X, e.ClipRectangle.Y, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
             _pen.Dispose();

@@ -45,14 +45,14 @@ namespace OLL
             controlInControl.Itype = 2;
 
             //进度栏总进度
-            double _step = Convert.ToDouble(_par);
+            double _step = _par;
             try
             {
-                _step = Convert.ToDouble(_par) / Convert.ToDouble(_pageInfo.PageImageList.Count);
+                _step = (double)_par / _pageInfo.PageImageList.Count;
             }
             catch
             {
-                _step = Convert.ToDouble(_par);
+                _step = _par;
             }
             double progress = 0; //纪录当前加载进度
             //循环赋值图片
@@ -68,7 +68,7 @@ namespace OLL
                     //得到图片地址
                     String tempPath = _pageInfo.PageImageList[j];
                     _picInit.Tag = tempPath;
-                    _picInit.ImageLocation = System.IO.Path.ChangeExtension(tempPath, null) + "fixed.bmp"; ;
+                    _picInit.ImageLocation = System.IO.Path.ChangeExtension(tempPath, null) + "fixed.bmp";
                     _picInit.Image = Image.FromStream(IO_Base.ConvertToMemoryStreamByPicValue(_picInit.ImageLocation));
                     _picInit.Paint += new PaintEventHandler(pictureBoxInit_Paint);
                     //定义位置
@@ -79,10 +79,8 @@ namespace OLL
                         _picLocation.Location_Y = 10 + _picLocation.IRow * 75;
                         _picLocation.IRow++;
                     }
-                    Point p = new Point(_picLocation.Location_X, _picLocation.Location_Y);
-                    Size s = new Size(60, 60);
-                    _picInit.Location = p;
-                    _picInit.Size = s;
+                    _picInit.Location = new Point(_picLocation.Location_X, _picLocation.Location_Y);
+                    _picInit.Size = new Size(60, 60);
                     _picInit.MouseHover += new EventHandler(pictureBox_MouseHover);
                     _picInit.MouseLeave += new EventHandler(pictureBox_MouseLeave);
 
