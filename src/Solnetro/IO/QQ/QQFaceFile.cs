@@ -73,7 +73,7 @@ namespace Solnetro.IO.QQ
                 try
                 {
                     //初始化进度条
-                    double total = Convert.ToDouble(60) / Convert.ToDouble(list.Count);
+                    double total = 60.0 / list.Count;
 
                     foreach (var group in list)
                     {
@@ -86,7 +86,7 @@ namespace Solnetro.IO.QQ
                         {
                             xmlFileBuilder.AppendFormat("<CUSTOMFACEGROUP name=\"{0}\" version=\"{1}\" count=\"{2}\">\r\n",
                                 group.PageText, "1003", group.PageImageList.Count);
-                            double pv = total / Convert.ToDouble(group.PageImageList.Count);
+                            double pv = total / group.PageImageList.Count;
                             double progress = 0;
 
                             for (int itemIndex = 0; itemIndex < group.PageImageList.Count; itemIndex++)
@@ -244,7 +244,6 @@ namespace Solnetro.IO.QQ
                     {
                         foreach (var group in groups)
                         {
-                            #region <Content>
                             {
                                 Storage sG = storageFiles.CreateStorage(group.Name);
                                 try
@@ -314,7 +313,6 @@ namespace Solnetro.IO.QQ
                                     if (sG != null) sG.Dispose();
                                 }
                             }
-                            #endregion
                         }
                     }
                     finally
@@ -539,7 +537,6 @@ namespace Solnetro.IO.QQ
 						Storage NowStorage = s.OpenStorage(groupMatch.Groups[1].Value);
 						try
 						{
-							#region <Content Info>
 							//创建标签页
 							PageInfo NewList = new PageInfo();
 							NewList.PageText = groupMatch.Groups[1].Value;
@@ -590,7 +587,6 @@ namespace Solnetro.IO.QQ
 							pageIndex++;
 							NewList.PageImageList = imgNameList;
 							_mainFrom.Bind_INBQB_Data(NewList, bfb);
-							#endregion
 
 						}
 						finally
@@ -665,7 +661,6 @@ namespace Solnetro.IO.QQ
                     Storage subStorage = storage.OpenStorage(stgInfo.Name);
                     try
                     {
-                        #region <Content Info>
                         List<Solnetro.IO.CompoundFile.StgElementInfo> imgsList = subStorage.GetChildElementsInfo();//获取分组下所有组件信息
                         if (imgsList.Count == 0)//无组件信息
                         {
@@ -737,7 +732,6 @@ namespace Solnetro.IO.QQ
                         #endregion
 
 
-                        #endregion
 
                     }
                     finally
@@ -760,7 +754,7 @@ namespace Solnetro.IO.QQ
             }
         }
 
-        #region  功能性方法
+        #region 常量
         private static string EIP_CONFIG = "Config";
         private static string EIP_CONFIG_FACE = "Face.Xml";
         private static string EIP_FILES = "Files";
