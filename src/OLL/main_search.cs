@@ -19,7 +19,7 @@ namespace OLL
 
         private void txtUserSearchText_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) {
+            if (e.KeyCode == Keys.Enter) {
                 BindSearch();
             }
         }
@@ -54,12 +54,12 @@ namespace OLL
             if (txtUserSearchText.Text == "请输入QQ表情、QQ头像关键字！")
             {
                 txtUserSearchText.Text = "";
-                txtUserSearchText.ForeColor = Color.FromArgb(0, 0, 0);
+                txtUserSearchText.ForeColor = Color.Black;
             }
         }
         #endregion
 
-        #region 值提
+        #region QQ字体
         private void TSM_SYSTEM_FONTTEXT_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.faces.example/forum-181-1.html?f_i=glq");

@@ -36,7 +36,7 @@ namespace Solnetro.COM
     public static class HRESULT
     {
         public const int S_OK = 0;
-        public const int S_FAIL = 1;
+        public const int S_FALSE = 1;
     }
 
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("0000000d-0000-0000-C000-000000000046")]
