@@ -134,7 +134,7 @@ namespace OLL
                         progress += _step;
                         SetTextMessage(Convert.ToInt32(Math.Floor(progress - Math.Floor(progress) + _step)), false, i + oldPicCount + 1);
                     }
-                    catch (Exception ee)
+                    catch
                     {
                         //未添加成功时删除已复制的文件，以免下次被当作重复表情跳过
                         IO_Base.DeleteFile(_hb_pic);

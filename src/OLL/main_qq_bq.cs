@@ -94,7 +94,7 @@ namespace OLL
                     SetTextMessage(Convert.ToInt32(Math.Floor(progress - Math.Floor(progress) + _step)), false, j + 1);
 
                 }
-                catch (Exception ee)
+                catch
                 {
                 }
             }

@@ -35,15 +35,6 @@ namespace Solnetro.IO
         }
 
         /// <summary>
-        /// 确保缩略图目录存在并返回该目录
-        /// </summary>
-        public static string GetThumbnailPath(string folderPath)
-        {
-            CreateFolder(folderPath);
-            return folderPath;
-        }
-
-        /// <summary>
         /// 表情配置中的multiframe值：动画图片为1，否则为0
         /// </summary>
         public static int GetMultiFrame(string imagePath)

@@ -677,7 +677,7 @@ namespace Solnetro.IO.QQ
 
                         //写入路径
                         string path_list = path + NewList_GL.PageName + "\\";
-                        string pathThumbnail = IOUtils.GetThumbnailPath(path_list);
+                        IOUtils.CreateFolder(path_list);
                         int fixedNumber = 0;
                         int writeNumber = 0;
 
