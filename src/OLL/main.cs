@@ -29,8 +29,8 @@ namespace OLL
             }
         }
 
-        private delegate void IVSetPicImage(System.Windows.Forms.PictureBox pic, bool isRestore);
-        private void SetPicImage(System.Windows.Forms.PictureBox pic, bool isRestore)
+        private delegate void IVSetPicImage(PictureBox pic, bool isRestore);
+        private void SetPicImage(PictureBox pic, bool isRestore)
         {
             if (InvokeRequired)
             {

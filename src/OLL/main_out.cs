@@ -17,15 +17,15 @@ namespace OLL
         /// <summary>
         /// 得到所有页面的内容
         /// </summary>
-        private List<Solnetro.IO.QQ.PageInfo> GetTabPanelPicList(bool isAll)
+        private List<PageInfo> GetTabPanelPicList(bool isAll)
         {
-            List<Solnetro.IO.QQ.PageInfo> _currtPageList = new List<Solnetro.IO.QQ.PageInfo>();
+            List<PageInfo> _currtPageList = new List<PageInfo>();
             if (isAll == true)
             {
                 //导出所有
                 foreach (TabPage tabPage in tab_C_Box.TabPages)
                 {
-                    Solnetro.IO.QQ.PageInfo _pag = new Solnetro.IO.QQ.PageInfo();
+                    PageInfo _pag = new PageInfo();
                     List<String> _currtPagePicArry = new List<String>();
                     //添加当前所有图片
                     foreach (Control c in tabPage.Controls)
@@ -48,7 +48,7 @@ namespace OLL
             {
                 //当前页面图片
                 TabPage tabPage = tab_C_Box.SelectedTab;
-                Solnetro.IO.QQ.PageInfo _pag = new Solnetro.IO.QQ.PageInfo();
+                PageInfo _pag = new PageInfo();
                 _pag.PageText = tabPage.Text;
                 _pag.PageName = tabPage.Name;
                 List<String> _currtPagePicArry = new List<String>();
@@ -345,9 +345,9 @@ namespace OLL
                         }
 
                         //根据移动方式进行移动分组表情
-                        if (System.IO.Directory.Exists(".\\temp\\" + _pagTo.Name) == false)
+                        if (Directory.Exists(".\\temp\\" + _pagTo.Name) == false)
                         {
-                            System.IO.Directory.CreateDirectory(".\\temp\\" + _pagTo.Name);
+                            Directory.CreateDirectory(".\\temp\\" + _pagTo.Name);
                         }
                         SetPicLocation(_pagTo);
                         for (int j = 0; j < _pagDeleted.Controls.Count; j++)
@@ -394,7 +394,7 @@ namespace OLL
                         }
                         try
                         {
-                            System.IO.Directory.Delete(".\\temp\\" + _pagDeleted.Name);
+                            Directory.Delete(".\\temp\\" + _pagDeleted.Name);
                         }
                         catch { }
                     }

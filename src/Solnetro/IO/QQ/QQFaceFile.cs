@@ -661,7 +661,7 @@ namespace Solnetro.IO.QQ
                     Storage subStorage = storage.OpenStorage(stgInfo.Name);
                     try
                     {
-                        List<Solnetro.IO.CompoundFile.StgElementInfo> imgsList = subStorage.GetChildElementsInfo();//获取分组下所有组件信息
+                        List<StgElementInfo> imgsList = subStorage.GetChildElementsInfo();//获取分组下所有组件信息
                         if (imgsList.Count == 0)//无组件信息
                         {
                             readAll = false;
