@@ -345,10 +345,7 @@ namespace OLL
                         }
 
                         //根据移动方式进行移动分组表情
-                        if (Directory.Exists(".\\temp\\" + _pagTo.Name) == false)
-                        {
-                            Directory.CreateDirectory(".\\temp\\" + _pagTo.Name);
-                        }
+                        IO_Base.CreatePageFolder(_pagTo.Name);
                         SetPicLocation(_pagTo);
                         for (int j = 0; j < _pagDeleted.Controls.Count; j++)
                         {
